@@ -1,0 +1,101 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace System.Windows.Forms
+{
+    /// <summary>
+    /// Grid column whose cells show a FileTransferStatus as a coloured block with a short label.
+    /// </summary>
+    public class DataGridViewStatusColumn : DataGridViewTextBoxColumn
+    {
+        public DataGridViewStatusColumn()
+        {
+            this.CellTemplate = new DataGridViewStatusCell();
+        }
+    }
+    public class DataGridViewStatusCell : DataGridViewTextBoxCell
+    {
+        /// <summary>
+        /// Every cell formats to this one shared blank image, so the visible label comes only from
+        /// Paint.
+        /// </summary>
+        private static System.Drawing.Image emptyImage;
+
+        static DataGridViewStatusCell()
+        {
+
+            // Create new Bitmap for the empty image
+            DataGridViewStatusCell.emptyImage = new System.Drawing.Bitmap(1, 1, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+
+        }
+
+        public DataGridViewStatusCell()
+        {
+            this.ValueType = typeof(Normevio.ServiceTool.BObjects.FileTransferStatus);
+        }
+
+        protected override object GetFormattedValue(object value,
+                                                    int rowIndex, ref DataGridViewCellStyle cellStyle,
+                                                    TypeConverter valueTypeConverter,
+                                                    TypeConverter formattedValueTypeConverter,
+                                                    DataGridViewDataErrorContexts context)
+        {
+            return emptyImage;
+        }
+
+        protected override void
+        Paint(System.Drawing.Graphics g,
+        System.Drawing.Rectangle clipBounds,
+        System.Drawing.Rectangle cellBounds,
+        int rowIndex,DataGridViewElementStates cellState,
+        object value, object formattedValue,
+        string errorText, DataGridViewCellStyle cellStyle,
+        DataGridViewAdvancedBorderStyle advancedBorderStyle,
+        DataGridViewPaintParts paintParts)
+        {
+            // Paint the background of the cell.
+            System.Drawing.Brush backgroundBrush =
+            new System.Drawing.SolidBrush(cellStyle.BackColor);
+            System.Drawing.Brush foreBrush =
+              new System.Drawing.SolidBrush(cellStyle.ForeColor);
+            // paint backgroung
+            base.Paint(g, clipBounds, cellBounds, rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts & ~DataGridViewPaintParts.ContentForeground);
+            // The base call above paints background and border but not the content foreground;
+            // fill and text are drawn here instead.
+            if (value != null)
+            {
+                // None and any value without a case get no fill, only the background.
+                switch ((Normevio.ServiceTool.BObjects.FileTransferStatus)value)
+                {
+                    case Normevio.ServiceTool.BObjects.FileTransferStatus.Uploading:
+                        // The block is inset by one pixel and shrunk by three so the grid lines
+                        // stay visible. A 100 x 22 cell at (0,0) gets a 97 x 19 block at (1,1).
+                        g.FillRectangle(new System.Drawing.SolidBrush(
+                            System.Drawing.Color.YellowGreen), 
+                                cellBounds.X + 1, cellBounds.Y + 1, cellBounds.Width - 3, cellBounds.Height - 3);
+                        break;
+                    case Normevio.ServiceTool.BObjects.FileTransferStatus.FAIL:
+                        g.FillRectangle(new System.Drawing.SolidBrush(
+                            System.Drawing.Color.Pink), 
+                                cellBounds.X + 1, cellBounds.Y + 1, cellBounds.Width - 3, cellBounds.Height - 3);
+                        break;
+                    case Normevio.ServiceTool.BObjects.FileTransferStatus.OK:
+                        g.FillRectangle(new System.Drawing.SolidBrush(
+                            System.Drawing.Color.LightGreen), 
+                                cellBounds.X + 1, cellBounds.Y + 1, cellBounds.Width - 3, cellBounds.Height - 3);
+                        break;
+                }
+            }
+            // paint text
+            if (this.DataGridView.CurrentRow != null && this.DataGridView.CurrentRow.Index == rowIndex)
+            {
+                g.DrawString(((Normevio.ServiceTool.BObjects.FileTransferStatus)value).ToFriendlyString(), cellStyle.Font, new System.Drawing.SolidBrush(cellStyle.SelectionForeColor), cellBounds.X + 4, cellBounds.Y + 6);
+            }
+            else
+            {          
+                g.DrawString(((Normevio.ServiceTool.BObjects.FileTransferStatus)value).ToFriendlyString(), cellStyle.Font, foreBrush, cellBounds.X + 4, cellBounds.Y + 6); 
+            }
+        }
+    }
+}
