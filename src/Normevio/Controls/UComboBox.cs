@@ -1,0 +1,119 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Normevio.Controls
+{
+    /// <summary>
+    /// A combo box with its caption above it; SelectedValue can be bound.
+    /// </summary>
+    public class UComboBox : UserControl
+    {
+        private readonly Label label = new Label();
+        private readonly ComboBox cb = new ComboBox();
+
+        public event EventHandler SelectedIndexChanged;
+        public event EventHandler SelectedValueChanged;
+
+        public UComboBox()
+        {
+            label.AutoSize = true;
+            label.Location = new Point(0, 0);
+            cb.Location = new Point(0, 15);
+            cb.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top;
+            cb.Width = Width;
+            cb.SelectedIndexChanged += (s, e) => { if (SelectedIndexChanged != null) SelectedIndexChanged(this, e); };
+            cb.SelectedValueChanged += (s, e) => { if (SelectedValueChanged != null) SelectedValueChanged(this, e); };
+            cb.KeyDown += (s, e) => OnKeyDown(e);
+            Controls.Add(label);
+            Controls.Add(cb);
+            Size = new Size(150, 36);
+        }
+
+        public string uLText
+        {
+            get { return label.Text; }
+            set { label.Text = value; }
+        }
+
+        public string uText
+        {
+            get { return cb.Text; }
+            set { cb.Text = value; }
+        }
+
+        public object DataSource
+        {
+            get { return cb.DataSource; }
+            set { cb.DataSource = value; }
+        }
+
+        public string DisplayMember
+        {
+            get { return cb.DisplayMember; }
+            set { cb.DisplayMember = value; }
+        }
+
+        public string ValueMember
+        {
+            get { return cb.ValueMember; }
+            set { cb.ValueMember = value; }
+        }
+
+        public int SelectedIndex
+        {
+            get { return cb.SelectedIndex; }
+            set { cb.SelectedIndex = value; }
+        }
+
+        public object SelectedItem
+        {
+            get { return cb.SelectedItem; }
+            set { cb.SelectedItem = value; }
+        }
+
+        [Bindable(true)]
+        public object SelectedValue
+        {
+            get { return cb.SelectedValue; }
+            set { cb.SelectedValue = value; }
+        }
+
+        public string SelectedText
+        {
+            get { return cb.SelectedText; }
+            set { cb.SelectedText = value; }
+        }
+
+        public ComboBoxStyle uDropDownStyle
+        {
+            get { return cb.DropDownStyle; }
+            set { cb.DropDownStyle = value; }
+        }
+
+        public int MaxDropDownItems
+        {
+            get { return cb.MaxDropDownItems; }
+            set { cb.MaxDropDownItems = value; }
+        }
+
+        public bool CodeEnabled { get; set; }
+        public bool CodeVisible { get; set; }
+        public bool ResetStateEvenIfNoPermsSet { get; set; }
+        public object BindingObject { get; set; }
+        public Binding DataBind { get; set; }
+
+        public bool UEnabled
+        {
+            get { return Enabled; }
+            set { Enabled = value; }
+        }
+
+        public bool UVisible
+        {
+            get { return Visible; }
+            set { Visible = value; }
+        }
+    }
+}
