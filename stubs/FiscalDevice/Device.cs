@@ -243,10 +243,10 @@ namespace FiscalDevice
                         return "ep;" + string.Join(";", Paramsp);
                     break;
                 case 'E':
-                    if (rest.Length > 0 && (rest[0] == 'P' || rest[0] == 'p'))
+                    if (rest.Length > 1 && (rest[0] == 'P' || rest[0] == 'p') && rest[1] == ';')
                     {
                         string[] target = rest[0] == 'P' ? ParamsP : Paramsp;
-                        string[] v = rest.Substring(1).Split(';');
+                        string[] v = rest.Substring(2).Split(';');
                         if (v.Length != target.Length)
                             throw new Refused("Malformed command.");
                         // A '"' keeps the value the device has.

@@ -46,6 +46,28 @@ namespace ServiceTool.Tests
             return (T)t.GetField(field, All).GetValue(target);
         }
 
+        /// <summary>
+        /// Answers the next modal form of the type, from within its own message loop.
+        /// </summary>
+        public static void Answer<TForm>(Action<TForm> answer) where TForm : System.Windows.Forms.Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms)
+                {
+                    if (f is TForm && f.Visible)
+                    {
+                        timer.Stop();
+                        timer.Dispose();
+                        answer((TForm)f);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
         public static string TempDir()
         {
             string dir = Path.Combine(Path.GetTempPath(), "st-" + Guid.NewGuid().ToString("N"));

@@ -40,6 +40,20 @@ namespace Normevio.Controls
             Size = new Size(150, 36);
         }
 
+        /// <summary>
+        /// Raised before the data binding takes the text, so a handler that cancels keeps the bound
+        /// object unchanged.
+        /// </summary>
+        public new event CancelEventHandler Validating;
+
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            if (Validating != null)
+                Validating(this, e);
+            if (!e.Cancel)
+                base.OnValidating(e);
+        }
+
         public string uLText
         {
             get { return label.Text; }

@@ -382,6 +382,7 @@ namespace ServiceTool.Controls
                     node.AppendChild(elem);
                     //change indicator
                     co.NewRecord = false;
+                    co.SavedPassword = co.Password;
                     // Clearing the flags makes the next Save skip this operator.
                     co.IsChanged = false;
                 }
@@ -390,7 +391,7 @@ namespace ServiceTool.Controls
                     var node = XmlDoc.SelectSingleNode("ArrayOfOperator");
                     // The Password attribute is the key for finding the XML element, so it works
                     // only while passwords stay unique.
-                    var el = node.SelectSingleNode("/ArrayOfOperator/Operator[@Password='" + co.Password + "']");
+                    var el = node.SelectSingleNode("/ArrayOfOperator/Operator[@Password='" + co.SavedPassword + "']");
                     node.RemoveChild(el);
 
                     Operators.Remove(co);
@@ -399,12 +400,13 @@ namespace ServiceTool.Controls
                 {   
                     //if record is not new and is changed            
                     var node0 = XmlDoc.SelectSingleNode("ArrayOfOperator");
-                    // The element is located by the Password value the operator holds now, in the
-                    // same decimal text form that is written on insert.
-                    var el0 = node0.SelectSingleNode("/ArrayOfOperator/Operator[@Password='" + co.Password + "']");
+                    // The element is located by the Password value the file holds, in the same
+                    // decimal text form that is written on insert.
+                    var el0 = node0.SelectSingleNode("/ArrayOfOperator/Operator[@Password='" + co.SavedPassword + "']");
                     el0.Attributes["UserName"].Value = co.UserName;
                     el0.Attributes["Role"].Value = co.Role;
                     el0.Attributes["Password"].Value = co.Password.ToString();
+                    co.SavedPassword = co.Password;
 
                     co.IsChanged = false;
                 }

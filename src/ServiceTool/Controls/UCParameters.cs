@@ -274,8 +274,11 @@ namespace ServiceTool.Controls
                 // Both device commands have already been sent at this point. If the parse or the
                 // registry write fails, the device parameters stay written but the sleep time is
                 // not set.
-                iAutoSleepTime = int.Parse(utbAutoLogOff.Text);
-                SetAutoSleep();
+                if (Program.IsBB)
+                {
+                    iAutoSleepTime = int.Parse(utbAutoLogOff.Text);
+                    SetAutoSleep();
+                }
                 SetSuccess("Parameters set successful.");
             }
             catch (Exception ex)

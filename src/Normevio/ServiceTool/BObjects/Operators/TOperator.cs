@@ -37,6 +37,11 @@ namespace Normevio.ServiceTool.BObjects.Operators
             set { if (role != value) { role = value; IsChanged = true; } }
         }
 
+        /// <summary>
+        /// The password the operator has in operators.xml, which finds its element there.
+        /// </summary>
+        public int SavedPassword { get; set; }
+
         public bool NewRecord { get; set; }
         public bool IsChanged { get; set; }
         public bool Deleted { get; set; }
@@ -52,7 +57,7 @@ namespace Normevio.ServiceTool.BObjects.Operators
             foreach (XmlElement el in doc.SelectNodes("ArrayOfOperator/Operator"))
             {
                 TOperator op = new TOperator();
-                op.password = int.Parse(el.GetAttribute("Password"));
+                op.password = op.SavedPassword = int.Parse(el.GetAttribute("Password"));
                 op.userName = el.GetAttribute("UserName");
                 op.role = el.GetAttribute("Role");
                 if (System.Array.IndexOf(EditableRoles, op.role) >= 0)
