@@ -56,7 +56,7 @@ namespace ServiceTool.Tests
             {
                 foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms)
                 {
-                    if (f is TForm && f.Visible)
+                    if (f is TForm && f.Visible && f.Modal)
                     {
                         timer.Stop();
                         timer.Dispose();

@@ -900,7 +900,7 @@ using System;
             	this.butDownload = new System.Windows.Forms.Button();
             	this.dgvTransferList = new System.Windows.Forms.DataGridView();
             	this.dgvColFrom = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            	this.dgvColStatus = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            	this.dgvColStatus = new System.Windows.Forms.DataGridViewStatusColumn();
             	this.dgvColTo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             	this.bsTransfer = new System.Windows.Forms.BindingSource(this.components);
             	this.splitContainer1.Panel1.SuspendLayout();
