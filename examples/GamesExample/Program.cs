@@ -15,7 +15,8 @@ namespace GamesExample
         static void Main(string[] args)
         {
             Application.EnableVisualStyles();
-            Form form = new Form();
+            // A Form subclass, so the games add their Exit button.
+            Form form = new GameForm();
             form.ClientSize = new Size(400, 460);
             form.KeyPreview = true;
             bool tetris = args.Length > 0 && args[0].ToLower() == "tetris";
@@ -26,5 +27,9 @@ namespace GamesExample
                 new SnakeGame(form, 400, 460, 20);
             Application.Run(form);
         }
+    }
+
+    class GameForm : Form
+    {
     }
 }

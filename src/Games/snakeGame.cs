@@ -127,8 +127,8 @@ namespace Games
                 // The head is the last rectangle in the list.
                 if (snake.snakeRec.Last().IntersectsWith(app.appRec))
                 {
-                    Scores = snake.EatenApples;
                     snake.EndMove(true);
+                    Scores = snake.EatenApples;
                     // Every AccelerateOn apples the interval shrinks by SpeedAccelerationPercents,
                     // rounded down by integer division: 400 ms becomes 368, then 339.
                     int mod = snake.EatenApples % AccelerateOn;
