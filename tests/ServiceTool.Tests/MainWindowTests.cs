@@ -1,0 +1,128 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using ServiceTool.Properties;
+using Xunit;
+
+namespace ServiceTool.Tests
+{
+    public class MainWindowTests
+    {
+        private static FormServiceTool Window(string ip, int port, bool pcIsClient)
+        {
+            FormServiceTool form = new FormServiceTool();
+            form.Show();
+            TestUtil.Get<TextBox>(form, "tbIP").Text = ip;
+            TestUtil.Get<TextBox>(form, "tbTCP").Text = port.ToString();
+            TestUtil.Get<CheckBox>(form, "chPcClient").Checked = pcIsClient;
+            return form;
+        }
+
+        private static string State(FormServiceTool form)
+        {
+            return TestUtil.Get<Label>(form, "lblState").Text;
+        }
+
+        private static void WaitFor(Func<bool> condition)
+        {
+            for (int i = 0; i < 100 && !condition(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+        }
+
+        private static void Restore()
+        {
+            Settings.Default.IP = "192.168.55.101";
+            Settings.Default.TCP = 59000;
+            Settings.Default.IsPcClient = true;
+            Settings.Default.Save();
+        }
+
+        [Fact]
+        public void ConnectsAsClientAndDisconnects()
+        {
+            using (DeviceHost host = new DeviceHost())
+            using (FormServiceTool form = Window("127.0.0.1", host.Port, true))
+            {
+                try
+                {
+                    TestUtil.Click(form, "butTcp_Click");
+                    WaitFor(() => Program.fp != null);
+                    Assert.NotNull(Program.fp);
+                    Assert.Equal("FD00000001", Program.fp.GetFactoryNumber());
+                    Assert.Equal("127.0.0.1", Settings.Default.IP);
+                    TestUtil.Click(form, "butDisconnect_Click");
+                    Assert.Null(Program.fp);
+                    Assert.Equal("Not connected.", State(form));
+                }
+                finally
+                {
+                    Restore();
+                }
+            }
+        }
+
+        [Fact]
+        public void ListensForTheDeviceAndNoticesItsDrop()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            using (FormServiceTool form = Window("127.0.0.1", port, false))
+            {
+                try
+                {
+                    TestUtil.Click(form, "butTcp_Click");
+                    Assert.Null(Program.fp);
+                    FiscalDevice.Device device = new FiscalDevice.Device(12, "1234", false, new StringWriter());
+                    TcpClient client = new TcpClient("127.0.0.1", port);
+                    new Thread(() => device.Serve(client.GetStream())) { IsBackground = true }.Start();
+                    WaitFor(() => Program.fp != null);
+                    Assert.Equal("FD00000001", Program.fp.GetFactoryNumber());
+
+                    client.Close();
+                    WaitFor(() => Program.fp == null);
+                    Assert.Null(Program.fp);
+                    Assert.Contains("Waiting for the device", State(form));
+                    TestUtil.Click(form, "butDisconnect_Click");
+                }
+                finally
+                {
+                    Restore();
+                }
+            }
+        }
+
+        [Fact]
+        public void WrongAddressOrClosedPortIsReported()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            using (FormServiceTool form = Window("127.0.0.x", port, true))
+            {
+                try
+                {
+                    TestUtil.Click(form, "butTcp_Click");
+                    Assert.StartsWith("Connection error.", State(form));
+                    TestUtil.Get<TextBox>(form, "tbIP").Text = "127.0.0.1";
+                    TestUtil.Click(form, "butTcp_Click");
+                    Assert.StartsWith("Connection error. Can not connect", State(form));
+                    Assert.Null(Program.fp);
+                    Assert.True(TestUtil.Get<Button>(form, "butTcp").Enabled);
+                }
+                finally
+                {
+                    Restore();
+                }
+            }
+        }
+    }
+}
