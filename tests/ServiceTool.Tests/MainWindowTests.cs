@@ -9,8 +9,13 @@ using Xunit;
 
 namespace ServiceTool.Tests
 {
-    public class MainWindowTests
+    public class MainWindowTests : IDisposable
     {
+        public void Dispose()
+        {
+            FormServiceTool.inst = null;
+        }
+
         private static FormServiceTool Window(string ip, int port, bool pcIsClient)
         {
             FormServiceTool form = new FormServiceTool();
