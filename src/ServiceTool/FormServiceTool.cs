@@ -36,6 +36,9 @@ namespace ServiceTool
         private void LoadSettings()
         {
             Settings s = Settings.Default;
+            // Mono saves a setting that was never set as empty, so all of them are set once.
+            foreach (System.Configuration.SettingsProperty p in s.Properties)
+                s[p.Name] = s[p.Name];
             cbPort.Text = s.Port;
             tbBaud.Text = s.Baud.ToString();
             tbIP.Text = s.IP;
