@@ -174,18 +174,9 @@ namespace PortableDevices
         public PDeviceFile CopyFileToDevice(string fileName, string filePath, PDeviceFolder destinationFolder)
         {
             FileInfo source = new FileInfo(Path.Combine(filePath, fileName));
-            IPortableDeviceValues values = (IPortableDeviceValues)new PortableDeviceTypesLib.PortableDeviceValues();
-            _tagpropertykey key = Key(ObjectProperties, 3);
-            values.SetStringValue(ref key, destinationFolder.Id);
-            key = Key(ObjectProperties, 11);
+            IPortableDeviceValues values = NewObjectValues(destinationFolder, fileName, ContentTypeGenericFile);
+            _tagpropertykey key = Key(ObjectProperties, 11);
             values.SetUnsignedLargeIntegerValue(ref key, (ulong)source.Length);
-            key = Key(ObjectProperties, 12);
-            values.SetStringValue(ref key, fileName);
-            key = Key(ObjectProperties, 4);
-            values.SetStringValue(ref key, fileName);
-            Guid type = ContentTypeGenericFile;
-            key = Key(ObjectProperties, 7);
-            values.SetGuidValue(ref key, ref type);
 
             IStream wpdStream;
             uint optimalBufferSize = 0;
@@ -205,6 +196,23 @@ namespace PortableDevices
             file.ParentFolder = destinationFolder;
             destinationFolder.AddItem(file);
             return file;
+        }
+
+        /// <summary>
+        /// The properties of a new object: its parent, its name and its content type.
+        /// </summary>
+        private static IPortableDeviceValues NewObjectValues(PDeviceFolder parent, string name, Guid contentType)
+        {
+            IPortableDeviceValues values = (IPortableDeviceValues)new PortableDeviceTypesLib.PortableDeviceValues();
+            _tagpropertykey key = Key(ObjectProperties, 3);
+            values.SetStringValue(ref key, parent.Id);
+            key = Key(ObjectProperties, 12);
+            values.SetStringValue(ref key, name);
+            key = Key(ObjectProperties, 4);
+            values.SetStringValue(ref key, name);
+            key = Key(ObjectProperties, 7);
+            values.SetGuidValue(ref key, ref contentType);
+            return values;
         }
 
         public void DeleteFile(PDeviceFile file)
@@ -237,18 +245,8 @@ namespace PortableDevices
 
         public PDeviceFolder CreateFolder(string folderName, PDeviceFolder parent)
         {
-            IPortableDeviceValues values = (IPortableDeviceValues)new PortableDeviceTypesLib.PortableDeviceValues();
-            _tagpropertykey key = Key(ObjectProperties, 3);
-            values.SetStringValue(ref key, parent.Id);
-            key = Key(ObjectProperties, 12);
-            values.SetStringValue(ref key, folderName);
-            key = Key(ObjectProperties, 4);
-            values.SetStringValue(ref key, folderName);
-            Guid type = ContentTypeFolder;
-            key = Key(ObjectProperties, 7);
-            values.SetGuidValue(ref key, ref type);
             string newId = "";
-            Content().CreateObjectWithPropertiesOnly(values, ref newId);
+            Content().CreateObjectWithPropertiesOnly(NewObjectValues(parent, folderName, ContentTypeFolder), ref newId);
             PDeviceFolder folder = new PDeviceFolder(newId, folderName);
             folder.ParentFolder = parent;
             parent.AddItem(folder);

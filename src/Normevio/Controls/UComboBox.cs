@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace Normevio.Controls
@@ -8,9 +7,8 @@ namespace Normevio.Controls
     /// <summary>
     /// A combo box with its caption above it; SelectedValue can be bound.
     /// </summary>
-    public class UComboBox : UserControl
+    public class UComboBox : UCaptionedControl
     {
-        private readonly Label label = new Label();
         private readonly ComboBox cb = new ComboBox();
 
         public event EventHandler SelectedIndexChanged;
@@ -18,23 +16,9 @@ namespace Normevio.Controls
 
         public UComboBox()
         {
-            label.AutoSize = true;
-            label.Location = new Point(0, 0);
-            cb.Location = new Point(0, 15);
-            cb.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top;
-            cb.Width = Width;
             cb.SelectedIndexChanged += (s, e) => { if (SelectedIndexChanged != null) SelectedIndexChanged(this, e); };
             cb.SelectedValueChanged += (s, e) => { if (SelectedValueChanged != null) SelectedValueChanged(this, e); };
-            cb.KeyDown += (s, e) => OnKeyDown(e);
-            Controls.Add(label);
-            Controls.Add(cb);
-            Size = new Size(150, 36);
-        }
-
-        public string uLText
-        {
-            get { return label.Text; }
-            set { label.Text = value; }
+            AddInput(cb);
         }
 
         public string uText
@@ -96,24 +80,6 @@ namespace Normevio.Controls
         {
             get { return cb.MaxDropDownItems; }
             set { cb.MaxDropDownItems = value; }
-        }
-
-        public bool CodeEnabled { get; set; }
-        public bool CodeVisible { get; set; }
-        public bool ResetStateEvenIfNoPermsSet { get; set; }
-        public object BindingObject { get; set; }
-        public Binding DataBind { get; set; }
-
-        public bool UEnabled
-        {
-            get { return Enabled; }
-            set { Enabled = value; }
-        }
-
-        public bool UVisible
-        {
-            get { return Visible; }
-            set { Visible = value; }
         }
     }
 }

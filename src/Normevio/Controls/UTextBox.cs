@@ -20,24 +20,15 @@ namespace Normevio.Controls
     /// A text box with its caption above it. Text is the box's text; keys and edits of the box
     /// reach the handlers of this control.
     /// </summary>
-    public class UTextBox : UserControl
+    public class UTextBox : UCaptionedControl
     {
-        private readonly Label label = new Label();
-        protected readonly TextBox tb = new TextBox();
+        private readonly TextBox tb = new TextBox();
 
         public UTextBox()
         {
-            label.AutoSize = true;
-            label.Location = new Point(0, 0);
-            tb.Location = new Point(0, 15);
-            tb.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top;
-            tb.Width = Width;
             tb.TextChanged += (s, e) => OnTextChanged(e);
-            tb.KeyDown += (s, e) => OnKeyDown(e);
             tb.KeyPress += tb_KeyPress;
-            Controls.Add(label);
-            Controls.Add(tb);
-            Size = new Size(150, 36);
+            AddInput(tb);
         }
 
         /// <summary>
@@ -52,12 +43,6 @@ namespace Normevio.Controls
                 Validating(this, e);
             if (!e.Cancel)
                 base.OnValidating(e);
-        }
-
-        public string uLText
-        {
-            get { return label.Text; }
-            set { label.Text = value; }
         }
 
         [Browsable(true)]
@@ -89,15 +74,6 @@ namespace Normevio.Controls
         public decimal MaxValue { get; set; }
         public decimal MinValue { get; set; }
         public bool ShowEmpty { get; set; }
-        public bool CodeEnabled { get; set; }
-        public bool CodeVisible { get; set; }
-        public bool ResetStateEvenIfNoPermsSet { get; set; }
-        public object BindingObject { get; set; }
-
-        /// <summary>
-        /// The binding the control was designed with; the designer adds it to DataBindings.
-        /// </summary>
-        public Binding DataBind { get; set; }
 
         public bool ReadOnly
         {
@@ -112,18 +88,6 @@ namespace Normevio.Controls
         }
 
         public Digits uDigs { get; set; }
-
-        public bool UEnabled
-        {
-            get { return Enabled; }
-            set { Enabled = value; }
-        }
-
-        public bool UVisible
-        {
-            get { return Visible; }
-            set { Visible = value; }
-        }
 
         private void tb_KeyPress(object sender, KeyPressEventArgs e)
         {
