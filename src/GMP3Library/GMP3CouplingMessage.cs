@@ -145,11 +145,20 @@ namespace GMP3Coupling
 
     public static class GMP3Helper
     {
+        private static string pcUniqueId;
+
         /// <summary>
         /// A stable id of this PC: a hash of its network adapters' hardware addresses and its
-        /// name, 16 hex digits.
+        /// name, 16 hex digits, worked out once.
         /// </summary>
         public static string GetPcUniqueId()
+        {
+            if (pcUniqueId == null)
+                pcUniqueId = ComputePcUniqueId();
+            return pcUniqueId;
+        }
+
+        private static string ComputePcUniqueId()
         {
             string hw = string.Join(",", NetworkInterface.GetAllNetworkInterfaces()
                 .Where(n => n.NetworkInterfaceType != NetworkInterfaceType.Loopback)

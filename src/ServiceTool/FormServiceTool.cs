@@ -75,9 +75,7 @@ namespace ServiceTool
         public void ConnectSerial()
         {
             SaveSettings();
-            FPPort port = new FPPort(Settings.Default.Port, Settings.Default.Baud);
-            port.Open();
-            SetLink(port, null);
+            SetLink(new FPPort(Settings.Default.Port, Settings.Default.Baud), null);
         }
 
         /// <summary>
