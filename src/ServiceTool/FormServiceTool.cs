@@ -30,6 +30,9 @@ namespace ServiceTool
             cbStartByte.DataSource = Enum.GetValues(typeof(FPStartByte));
             cbKind.Items.AddRange(new object[] { "BB", "Matr" });
             LoadSettings();
+            // The driver and the tabs read these settings, so a change acts at once.
+            cbKind.SelectedIndexChanged += (s, e) => Settings.Default.IsMatr = cbKind.SelectedIndex == 1;
+            cbStartByte.SelectedIndexChanged += (s, e) => Settings.Default.StartByte = (int)(FPStartByte)cbStartByte.SelectedItem;
             ShowState("Not connected.");
         }
 
@@ -233,6 +236,9 @@ namespace ServiceTool
 
         private void FormServiceTool_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Mono validates the tabs' fields first and cancels when one fails; only the question
+            // below keeps the window open.
+            e.Cancel = false;
             if (ucParameters.IsTabChanged || ucOperators.IsTabChanged || ucFiscalization.IsTabChanged)
             {
                 if (MessageBox.Show(this, Turkish.Tr("There are unsaved changes. Close anyway?"), Turkish.Tr("Warning"),

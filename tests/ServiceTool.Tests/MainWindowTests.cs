@@ -64,6 +64,10 @@ namespace ServiceTool.Tests
                     TestUtil.Click(form, "butDisconnect_Click");
                     Assert.Null(Program.fp);
                     Assert.Equal("Not connected.", State(form));
+
+                    // The empty Password box of the Operators tab fails its check as Mono closes.
+                    form.Close();
+                    Assert.True(form.IsDisposed);
                 }
                 finally
                 {
