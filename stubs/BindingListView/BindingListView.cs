@@ -23,14 +23,15 @@ namespace Equin.ApplicationFramework
         /// </summary>
         public void ApplyFilter(Predicate<T> filter)
         {
-            RaiseListChangedEvents = false;
-            ClearItems();
+            // Row by row, so a bound position past the shorter list moves back with it (Mono's
+            // CurrencyManager keeps its position on a reset).
+            while (Count > 0)
+                RemoveAt(Count - 1);
             foreach (T item in source)
             {
                 if (filter == null || filter(item))
                     Add(new ObjectView<T>(item));
             }
-            RaiseListChangedEvents = true;
             ResetBindings();
         }
 

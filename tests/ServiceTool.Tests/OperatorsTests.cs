@@ -91,6 +91,13 @@ namespace ServiceTool.Tests
                 Assert.False(PasswordRefused(uc, "1111"));
                 Assert.False(PasswordRefused(uc, "7777"));
             }
+            using (Form empty = new Form())
+            {
+                UCOperators none = new UCOperators();
+                empty.Controls.Add(none);
+                empty.Show();
+                Assert.False(PasswordRefused(none, "1111"));
+            }
         }
 
         [Fact]
@@ -100,6 +107,12 @@ namespace ServiceTool.Tests
             UCOperators uc = Tab(out form);
             using (form)
             {
+                Bs(uc).Position = 2;
+                TestUtil.Get<TextBox>(uc, "tbSearch").Text = "me";
+                TestUtil.Click(uc, "btnSearch_Click");
+                DataGridView grid = TestUtil.Get<DataGridView>(uc, "dgvOperators");
+                Assert.Equal("MEHMET", grid.Rows.Cast<DataGridViewRow>().Single().Cells["dgv_userName"].Value);
+                Assert.Equal(0, grid.CurrentRow.Index);
                 TestUtil.Call(uc, "Search", "ze");
                 Assert.Equal(1, Bs(uc).Count);
                 TestUtil.Call(uc, "Search", "report");

@@ -31,6 +31,20 @@ namespace Normevio.Controls
             Controls.Add(input);
         }
 
+        /// <summary>
+        /// When a sibling's input fails its validation as this control is entered, Mono makes that
+        /// sibling this control's active control; focus then goes back to it instead of activating
+        /// it here, where it is not a child.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            const int WM_SETFOCUS = 7;
+            if (m.Msg == WM_SETFOCUS && ActiveControl != null && !Contains(ActiveControl))
+                ActiveControl.Select();
+            else
+                base.WndProc(ref m);
+        }
+
         public string uLText
         {
             get { return label.Text; }

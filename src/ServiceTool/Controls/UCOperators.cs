@@ -265,6 +265,8 @@ namespace ServiceTool.Controls
                 e.Cancel = true;
                 return;
             }
+            if (bsOperators.Current == null)
+                return;
             int currPass = bsOperators.Current.To<TOperator>().Password;
 
             // Rows whose password equals the current row's stored password are skipped, so
