@@ -17,6 +17,11 @@ namespace ServiceTool
 
         public static string ToTranslateFile = "to_translate.txt";
 
+        /// <summary>
+        /// The Turkish setting as the program started: a change of the setting acts at the next start.
+        /// </summary>
+        public static bool On = Properties.Settings.Default.Turkish;
+
         public static void LoadTranslationFile(string file, Encoding encoding)
         {
             foreach (string line in File.ReadAllLines(file, encoding))
@@ -37,17 +42,17 @@ namespace ServiceTool
         }
 
         /// <summary>
-        /// The Turkish text while the Turkish setting is on and a translation exists, else the text
-        /// itself. A text without a translation is noted once for translating.
+        /// The Turkish text while On and a translation exists, else the text itself. A text without
+        /// a translation that is not a translation itself is noted once for translating.
         /// </summary>
         public static string Tr(string text)
         {
-            if (!Properties.Settings.Default.Turkish || string.IsNullOrEmpty(text))
+            if (!On || string.IsNullOrWhiteSpace(text))
                 return text;
             string tr;
             if (translations.TryGetValue(text, out tr))
                 return tr;
-            if (toTranslate.Add(text) && Program.LOG)
+            if (!translations.ContainsValue(text) && toTranslate.Add(text) && Program.LOG)
                 File.AppendAllText(ToTranslateFile, text.Replace("\r", "").Replace("\n", " ") + "\r\n", Program.Enc);
             return text;
         }

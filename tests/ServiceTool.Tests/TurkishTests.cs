@@ -22,12 +22,14 @@ namespace ServiceTool.Tests
         {
             Directory.SetCurrentDirectory(TestUtil.TempDir());
             Load("Open receipt\tFiş aç\r\nŞifre test\tŞİFRE ğüşıöç\r\n");
-            Settings.Default.Turkish = false;
-            Assert.Equal("Open receipt", Turkish.Tr("Open receipt"));
+            Turkish.On = false;
             Settings.Default.Turkish = true;
+            Assert.Equal("Open receipt", Turkish.Tr("Open receipt"));
+            Turkish.On = true;
             try
             {
                 Assert.Equal("Fiş aç", Turkish.Tr("Open receipt"));
+                Assert.Equal("Fiş aç", Turkish.Tr(Turkish.Tr("Open receipt")));
                 Assert.Equal("ŞİFRE ğüşıöç", Turkish.Tr("Şifre test"));
                 Assert.Equal("Not translated yet", Turkish.Tr("Not translated yet"));
                 Assert.Equal("Not translated yet", Turkish.Tr("Not translated yet"));
@@ -36,6 +38,7 @@ namespace ServiceTool.Tests
             finally
             {
                 Settings.Default.Turkish = false;
+                Turkish.On = false;
             }
             Assert.Throws<FileNotFoundException>(() => Turkish.LoadTranslationFile("missing.txt", Encoding.UTF8));
         }
@@ -62,14 +65,14 @@ namespace ServiceTool.Tests
             tabs.TabPages.Add(new TabPage("Page"));
             form.Controls.Add(tabs);
 
-            Settings.Default.Turkish = true;
+            Turkish.On = true;
             try
             {
                 form.TranslateChildren();
             }
             finally
             {
-                Settings.Default.Turkish = false;
+                Turkish.On = false;
             }
             Assert.Equal("Başlık", group.Text);
             Assert.Equal("Bas", group.Controls[0].Text);
