@@ -15,8 +15,8 @@ namespace GamesExample
         static void Main(string[] args)
         {
             Application.EnableVisualStyles();
-            // A Form subclass, so the games add their Exit button.
-            Form form = new GameForm();
+            // A plain Form: the games add no Exit button to it, which would take the keys.
+            Form form = new Form();
             form.ClientSize = new Size(400, 460);
             form.KeyPreview = true;
             bool tetris = args.Length > 0 && args[0].ToLower() == "tetris";
@@ -27,9 +27,5 @@ namespace GamesExample
                 new SnakeGame(form, 400, 460, 20);
             Application.Run(form);
         }
-    }
-
-    class GameForm : Form
-    {
     }
 }
