@@ -42,11 +42,6 @@ namespace GMP3Coupling
 
         public GMP3MessageType MessageType { get; private set; }
 
-        public IList<KeyValuePair<string, byte[]>> Fields
-        {
-            get { return fields.AsReadOnly(); }
-        }
-
         public void Set(string tag, byte[] value)
         {
             fields.RemoveAll(f => f.Key == tag);

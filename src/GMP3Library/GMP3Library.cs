@@ -61,8 +61,6 @@ namespace Normevio
 
     public class GMP3Exception : Exception
     {
-        public GMP3Error Error { get; private set; }
-
         public GMP3Exception(GMP3Error error) : this(error, null)
         {
         }
@@ -70,7 +68,6 @@ namespace Normevio
         public GMP3Exception(GMP3Error error, string detail)
             : base(Describe(error) + (string.IsNullOrEmpty(detail) ? "" : " " + detail))
         {
-            Error = error;
         }
 
         private static string Describe(GMP3Error error)

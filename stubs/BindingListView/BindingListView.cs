@@ -35,11 +35,6 @@ namespace Equin.ApplicationFramework
             ResetBindings();
         }
 
-        public void RemoveFilter()
-        {
-            ApplyFilter(null);
-        }
-
         public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors)
         {
             return ObjectView<T>.Properties;

@@ -1,3 +1,4 @@
+// Stand-in for the fiscal cash register: its state and its answers to the frames of ServiceTool.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

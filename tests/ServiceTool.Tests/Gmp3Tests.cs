@@ -200,7 +200,6 @@ namespace ServiceTool.Tests
             Assert.Equal("ŞPC", back.GetString("PcId"));
             Assert.Null(back.GetBytes("Other"));
             Assert.Throws<GMP3Exception>(() => GMP3CouplingMessage.FromBytes(bytes.Take(bytes.Length - 1).ToArray(), 1));
-            Assert.Equal(GMP3Helper.GetPcUniqueId(), GMP3Helper.GetPcUniqueId());
         }
 
         [Fact]

@@ -12,12 +12,10 @@ namespace Normevio.Controls
         private readonly ComboBox cb = new ComboBox();
 
         public event EventHandler SelectedIndexChanged;
-        public event EventHandler SelectedValueChanged;
 
         public UComboBox()
         {
             cb.SelectedIndexChanged += (s, e) => { if (SelectedIndexChanged != null) SelectedIndexChanged(this, e); };
-            cb.SelectedValueChanged += (s, e) => { if (SelectedValueChanged != null) SelectedValueChanged(this, e); };
             AddInput(cb);
         }
 

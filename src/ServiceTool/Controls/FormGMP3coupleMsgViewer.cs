@@ -10,12 +10,9 @@ namespace ServiceTool.Controls
     /// </summary>
     public partial class FormGMP3coupleMsgViewer : Form
     {
-        private readonly bool pcIsServer;
-
         public FormGMP3coupleMsgViewer(bool pcIsServer)
         {
             InitializeComponent();
-            this.pcIsServer = pcIsServer;
             this.Text = "GMP3 coupling log";
         }
 
