@@ -221,7 +221,7 @@ namespace ServiceTool
         private void FormServiceTool_Load(object sender, EventArgs e)
         {
             ucGmp3Couple.RefreshVerTB();
-            if (Settings.Default.Turkish)
+            if (Turkish.On)
             {
                 this.TranslateChildren();
                 this.Text = Turkish.Tr(this.Text);

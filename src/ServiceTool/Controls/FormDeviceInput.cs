@@ -53,7 +53,7 @@ namespace ServiceTool.Controls
 
         private void FormDeviceInput_Load(object sender, EventArgs e)
         {
-            if (Properties.Settings.Default.Turkish)
+            if (Turkish.On)
             {
                 this.TranslateChildren();
                 this.Text = Turkish.Tr(this.Text);

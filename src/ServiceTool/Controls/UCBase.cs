@@ -99,7 +99,7 @@ namespace ServiceTool.Controls
 
         private void UCBase_Load(object sender, EventArgs e)
         {
-            if (!DesignMode && Properties.Settings.Default.Turkish)
+            if (!DesignMode && Turkish.On)
                 this.TranslateChildren();
         }
     }
