@@ -90,10 +90,16 @@ namespace ServiceTool
                     Process p = new Process();
                     ProcessStartInfo info = new ProcessStartInfo(filePath, userName);
                     // The runas verb asks Windows for elevation. This instance then returns from
-                    // Main and exits.
+                    // Main and exits, also when the elevation is declined.
                     info.Verb = "runas";
                     p.StartInfo = info;
-                    p.Start();
+                    try
+                    {
+                        p.Start();
+                    }
+                    catch (System.ComponentModel.Win32Exception)
+                    {
+                    }
                 }
             }
         }

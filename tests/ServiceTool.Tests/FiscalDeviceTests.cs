@@ -44,6 +44,10 @@ namespace ServiceTool.Tests
                 TestUtil.Click(uc, "btnSave_Click");
                 Assert.Equal("9876543210", host.Device.Vat);
                 Assert.DoesNotContain("<- @", host.Printout.ToString());
+                Assert.False(uc.IsTabChanged);
+                Password("1234");
+                TestUtil.Click(uc, "btnSave_Click");
+                Assert.Single(System.Text.RegularExpressions.Regex.Matches(host.Printout.ToString(), "<- A1234;1;"));
 
                 Password("1234");
                 TestUtil.Click(uc, "btnFiscalization_Click");

@@ -231,6 +231,19 @@ namespace ServiceTool.Tests
                 });
                 TestUtil.Click(uc, "butChangePass_Click");
                 Assert.Equal("5555", Settings.Default.Password);
+
+                TestUtil.Answer<FormPassword>(f =>
+                {
+                    f.utbPassword.Text = "5555";
+                    f.DialogResult = DialogResult.OK;
+                    TestUtil.Answer<FormPassword>(g =>
+                    {
+                        g.DialogResult = DialogResult.Cancel;
+                        TestUtil.Answer<FormPassword>(h => h.DialogResult = DialogResult.Cancel);
+                    });
+                });
+                TestUtil.Click(uc, "butChangePass_Click");
+                Assert.Equal("5555", Settings.Default.Password);
             }
             finally
             {

@@ -114,6 +114,19 @@ namespace ServiceTool.Tests
             Assert.Equal(2, loaded.Count);
             Assert.All(loaded, t => Assert.Equal(FileTransferStatus.None, t.Status));
             Assert.Equal("Storage Card\\Logs", loaded[0].To);
+
+            // A status cell without a value, as on a grid's new-row line, paints empty.
+            DataGridView grid = new DataGridView();
+            grid.Columns.Add(new DataGridViewStatusColumn());
+            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(100, 50))
+                grid.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, 100, 50));
+
+            // The device's own node is no folder, so it is not taken as a target.
+            TestUtil.Call(uc, "LoadPDtree");
+            TreeView tree = TestUtil.Get<TreeView>(uc, "treePD");
+            tree.SelectedNode = tree.Nodes[0];
+            TestUtil.Click(uc, "butBBtoList_Click");
+            Assert.Equal("Storage Card\\Logs", loaded[0].To);
         }
 
         [Fact]

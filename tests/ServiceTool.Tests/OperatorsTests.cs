@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
+using Normevio.Instruments;
 using Normevio.ServiceTool.BObjects.Operators;
 using ServiceTool.Controls;
 using Xunit;
@@ -64,6 +65,7 @@ namespace ServiceTool.Tests
                 TOperator ayse = Bs(uc).Current.GetType().GetProperty("Object").GetValue(Bs(uc).Current, null) as TOperator;
                 ayse.Password = 5555;
                 Bs(uc).Position = 1;
+                Bs(uc).Current.To<TOperator>().Password = 6666;
                 TestUtil.Click(uc, "btnDelete_Click");
                 Assert.True(uc.IsTabChanged);
 
@@ -97,6 +99,26 @@ namespace ServiceTool.Tests
                 empty.Controls.Add(none);
                 empty.Show();
                 Assert.False(PasswordRefused(none, "1111"));
+            }
+        }
+
+        [Fact]
+        public void NothingLoadedYetIsReportedNotThrown()
+        {
+            Directory.SetCurrentDirectory(TestUtil.TempDir());
+            using (Form form = new Form())
+            {
+                UCOperators uc = new UCOperators();
+                form.Controls.Add(uc);
+                form.Show();
+                ToolStripStatusLabel tssl = TestUtil.Get<ToolStripStatusLabel>(uc, "tssl");
+                TestUtil.Click(uc, "btnSearch_Click");
+                TestUtil.Click(uc, "btnReload_Click");
+                Assert.StartsWith("An error was detected during the reload.", tssl.Text);
+                TestUtil.Click(uc, "btnNew_Click");
+                TestUtil.Click(uc, "btnSave_Click");
+                Assert.Equal("Download or reload the operators before saving.", tssl.Text);
+                Assert.False(File.Exists("operators.xml"));
             }
         }
 

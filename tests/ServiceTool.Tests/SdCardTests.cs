@@ -68,6 +68,11 @@ namespace ServiceTool.Tests
             TestUtil.Click(uc, "btnNewSD_Click");
             Assert.Equal("Serial number is incorrect.", TestUtil.Get<ToolStripStatusLabel>(uc, "tssl").Text);
 
+            // A card folder that is not letters and digits never reaches sd.bat.
+            TestUtil.Get<TextBox>(uc, "tbSD").Text = "TR01234567.9_0041";
+            TestUtil.Click(uc, "btnNewSD_Click");
+            Assert.Equal("Serial number is incorrect.", TestUtil.Get<ToolStripStatusLabel>(uc, "tssl").Text);
+
             TestUtil.Get<TextBox>(uc, "tbSD").Text = "TR0123456789_0041";
             TestUtil.Get<TextBox>(uc, "tbDrive").Text = "E:\\";
             // Past the new number the handler looks at drive E:, which this machine does not have.

@@ -30,6 +30,7 @@ namespace ServiceTool.Controls {
                     if (dir_sd.Name.Length == 17 && dir_sd.Name.StartsWith("TR") && dir_sd.Name.Substring(12, 1) == "_") {
                         tbDrive.Text = dir.FullName;
                         tbSD.Text = dir_sd.Name;
+                        tssl.Text = string.Empty;
                         // Stops at the first matching folder on this drive. Later drives are still
                         // scanned.
                         break;
@@ -74,7 +75,9 @@ namespace ServiceTool.Controls {
             // Characters 13–16 are the counter, e.g. TR0123456789_0041 gives 41, then 42, and the
             // new name is TR0123456789_0042.
             int c = int.TryParse(tbSD.Text.Substring(13, 4), out c) ? c : -1;
-            if (c > -1) {
+            // The name read from the old card goes into sd.bat, so, like a typed one, it may hold
+            // only letters and digits besides the underscore.
+            if (c > -1 && IsSafeSerial(tbSD.Text)) {
                 c++;
                 // 9999 is the largest four-digit counter. D4 pads smaller values, so 7 becomes
                 // "0007".

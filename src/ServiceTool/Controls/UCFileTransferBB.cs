@@ -328,7 +328,7 @@ using System;
                     // Only a device folder can be a target. Its path, as returned by
                     // GetFolderPath, is stored in To, and the batch upload later resolves it
                     // through FindOrCreateFolder.
-                    if (this.treePD.SelectedNode.Tag.GetType() == typeof(PDeviceFolder)
+                    if (this.treePD.SelectedNode.Tag is PDeviceFolder
                         && this.dgvTransferList.CurrentRow != null && this.dgvTransferList.CurrentRow.Index > -1)
                     {
                         FileTransfer ft = this.listTransfer[this.dgvTransferList.CurrentRow.Index];

@@ -9,8 +9,8 @@ namespace ServiceTool.Controls
         bool btbVAT = false;
         string Password;
         /// <summary>
-        /// True once either field has changed since the last download, even if it was retyped to
-        /// the same value.
+        /// True once either field has changed since the last download or upload, even if it was
+        /// retyped to the same value.
         /// </summary>
         public bool IsTabChanged
         {
@@ -83,11 +83,12 @@ namespace ServiceTool.Controls
         {
             FormPassword fp = new FormPassword();
             DialogResult res = fp.ShowDialog();
+            Password = fp.utbPassword.Text;
+            fp.Dispose();
             if (res != DialogResult.OK)
             {
                 return;
             }
-            Password = fp.utbPassword.Text;
             if (Program.fp == null)
             {
                 tssl.Text = "Device not connected to the server.";
@@ -97,17 +98,19 @@ namespace ServiceTool.Controls
             Cursor.Current = Cursors.WaitCursor;
             try
             {
-                // Only fields edited since the last download are written. The flags stay set after
-                // a successful upload, so the next upload sends the same fields again.
+                // Only fields edited since the last download or upload are written. A flag is
+                // cleared once its field has been sent.
                 if (btbSN)
                 {
                     Program.fp.SendCommandGetString("{0}{1};{2}", '@', Password, utbSerialNumber.Text);
+                    btbSN = false;
                 }
                 if (btbVAT)
                 {
                     // This uses the same 'A' command as fiscalization; only the second argument
                     // differs ("1" here, "2" there).
                     Program.fp.SendCommandGetString("{0}{1};{2};{3}", 'A', Password, "1", utbVAT.Text);
+                    btbVAT = false;
                 }
                 tssl.Text = "Records have been uploaded successfully.";
                 tssl.BackColor = System.Drawing.Color.LightGreen;
@@ -126,9 +129,10 @@ namespace ServiceTool.Controls
         {
             FormPassword fp = new FormPassword();
             DialogResult res = fp.ShowDialog();
+            Password = fp.utbPassword.Text;
+            fp.Dispose();
             if (res != DialogResult.OK)
                 return;
-            Password = fp.utbPassword.Text;
             if (Program.fp == null)
             {
                 tssl.Text = "Device not connected to the server.";

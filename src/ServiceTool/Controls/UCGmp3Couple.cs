@@ -999,6 +999,10 @@ namespace ServiceTool.Controls
             FormPassword rp = new FormPassword("Repeat the new password");
             string Password2 = rp.ShowF();
 
+            // A cancelled new or repeated entry changes nothing.
+            if (np.DialogResult != DialogResult.OK || rp.DialogResult != DialogResult.OK)
+                return;
+
             // The new password is stored only when both entries match; Save persists it to user
             // settings.
             if (Password1 == Password2)

@@ -140,7 +140,16 @@ namespace ServiceTool.Controls
 
         private void btnReload_Click(object sender, EventArgs e)
         {
-            Reload();
+            try
+            {
+                Reload();
+            }
+            catch (Exception err)
+            {
+                // No operators.xml yet, before the first download, lands here.
+                tssl.Text = "An error was detected during the reload. " + err.Message;
+                tssl.BackColor = Color.Pink;
+            }
         }
 
         bool bError = false;
@@ -205,9 +214,11 @@ namespace ServiceTool.Controls
 
         private void Search(string s)
         {
-            // Before the first Reload the DataSource is a Type, so this cast yields null. Search
-            // depends on Reload having run.
+            // Before the first Reload the DataSource is a Type, so this cast yields null and there
+            // is nothing to search.
             var sou = (bsOperators.DataSource as BindingListView<TOperator>);
+            if (sou == null)
+                return;
             //Filters
             TOperatorFilters fil = new TOperatorFilters(s);
             sou.ApplyFilter(fil.OperatorCharges);
@@ -347,6 +358,14 @@ namespace ServiceTool.Controls
             var changedOperators = Operators.Where(a => a.Deleted || a.IsChanged).ToList();
             if (changedOperators.Count == 0) //if no change detected
                 return;
+
+            // The changes go into the operators.xml that a download or reload has loaded.
+            if (XmlDoc == null || XmlDoc.DocumentElement == null)
+            {
+                tssl.Text = "Download or reload the operators before saving.";
+                tssl.BackColor = Color.Pink;
+                return;
+            }
 
             // //save
             foreach (var co in changedOperators)

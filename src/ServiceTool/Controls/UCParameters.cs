@@ -280,16 +280,16 @@ namespace ServiceTool.Controls
                     SetAutoSleep();
                 }
                 SetSuccess("Parameters set successful.");
+                #region UI Project
+
+                IsTabChanged = false;
+
+                #endregion
             }
             catch (Exception ex)
             {
                 SetError("Communication error. " + ex.Message);
             }
-            #region UI Project
-
-            IsTabChanged = false;
-
-            #endregion
             Cursor.Current = Cursors.Default;
 
         }

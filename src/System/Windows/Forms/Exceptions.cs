@@ -72,31 +72,34 @@ namespace System.Windows.Forms
                     case Normevio.ServiceTool.BObjects.FileTransferStatus.Uploading:
                         // The block is inset by one pixel and shrunk by three so the grid lines
                         // stay visible. A 100 x 22 cell at (0,0) gets a 97 x 19 block at (1,1).
-                        g.FillRectangle(new System.Drawing.SolidBrush(
-                            System.Drawing.Color.YellowGreen), 
+                        g.FillRectangle(
+                            System.Drawing.Brushes.YellowGreen, 
                                 cellBounds.X + 1, cellBounds.Y + 1, cellBounds.Width - 3, cellBounds.Height - 3);
                         break;
                     case Normevio.ServiceTool.BObjects.FileTransferStatus.FAIL:
-                        g.FillRectangle(new System.Drawing.SolidBrush(
-                            System.Drawing.Color.Pink), 
+                        g.FillRectangle(
+                            System.Drawing.Brushes.Pink, 
                                 cellBounds.X + 1, cellBounds.Y + 1, cellBounds.Width - 3, cellBounds.Height - 3);
                         break;
                     case Normevio.ServiceTool.BObjects.FileTransferStatus.OK:
-                        g.FillRectangle(new System.Drawing.SolidBrush(
-                            System.Drawing.Color.LightGreen), 
+                        g.FillRectangle(
+                            System.Drawing.Brushes.LightGreen, 
                                 cellBounds.X + 1, cellBounds.Y + 1, cellBounds.Width - 3, cellBounds.Height - 3);
                         break;
                 }
             }
-            // paint text
-            if (this.DataGridView.CurrentRow != null && this.DataGridView.CurrentRow.Index == rowIndex)
+            // paint text; a cell without a value has none
+            if (value != null && this.DataGridView.CurrentRow != null && this.DataGridView.CurrentRow.Index == rowIndex)
             {
-                g.DrawString(((Normevio.ServiceTool.BObjects.FileTransferStatus)value).ToFriendlyString(), cellStyle.Font, new System.Drawing.SolidBrush(cellStyle.SelectionForeColor), cellBounds.X + 4, cellBounds.Y + 6);
+                using (System.Drawing.Brush selectionBrush = new System.Drawing.SolidBrush(cellStyle.SelectionForeColor))
+                    g.DrawString(((Normevio.ServiceTool.BObjects.FileTransferStatus)value).ToFriendlyString(), cellStyle.Font, selectionBrush, cellBounds.X + 4, cellBounds.Y + 6);
             }
-            else
+            else if (value != null)
             {          
                 g.DrawString(((Normevio.ServiceTool.BObjects.FileTransferStatus)value).ToFriendlyString(), cellStyle.Font, foreBrush, cellBounds.X + 4, cellBounds.Y + 6); 
             }
+            backgroundBrush.Dispose();
+            foreBrush.Dispose();
         }
     }
 }
