@@ -135,7 +135,7 @@ namespace Games
       {
         // After any clear the whole grid is repainted from the row data rather than patched.
         gr.Clear(ColorParent);
-        gr.FillRectangle(new SolidBrush(Color.LightBlue), 0, 15 * Step, width, height - 15 * Step);
+        gr.FillRectangle(Brushes.LightBlue, 0, 15 * Step, width, height - 15 * Step);
         ReDraw();
       }
       return stepsDown;
@@ -149,10 +149,12 @@ namespace Games
         int x = 0;
         for (int col = 0; col < 10; col++)
         {
+          // An empty cell has a zero-size rectangle, so it is painted one Step square.
           if (Rows[row].Cells[col].IsEmpty)
-            gr.FillRectangle(BrushParent, x, y, Rows[row].Cells[col].Width, Rows[row].Cells[col].Height);
+            gr.FillRectangle(BrushParent, x, y, Step, Step);
           else
-            gr.FillRectangle(new SolidBrush(Rows[row].Colors[col]), x, y, Rows[row].Cells[col].Width, Rows[row].Cells[col].Height);
+            using (Brush brush = new SolidBrush(Rows[row].Colors[col]))
+              gr.FillRectangle(brush, x, y, Rows[row].Cells[col].Width, Rows[row].Cells[col].Height);
           x += Step;          
         }
         y -= Step;

@@ -6,7 +6,7 @@ namespace Games
 {
   /// <summary>
   /// Four Step-sized rectangles in panel pixels. PrevRect holds the position before the last move,
-  /// both for rollback and for erasing on redraw.
+  /// both for rollback and for erasing on redraw; prevAngle holds the rotation before it.
   /// </summary>
   public class TetrisFigure
   {
@@ -18,6 +18,7 @@ namespace Games
     private Graphics gr;
     public TetrisFigureType figureType;
     private RotationAngle angle;
+    private RotationAngle prevAngle;
 
     /// <summary>
     /// Set once any cell passes the last grid row; nothing shown clears it again.
@@ -68,6 +69,7 @@ namespace Games
       Rect[1] = PrevRect[1];
       Rect[2] = PrevRect[2];
       Rect[3] = PrevRect[3];
+      angle = prevAngle;
       if (!rotate)
         BottomRowIndex++;
       ReDraw();
@@ -78,6 +80,7 @@ namespace Games
 
     public void MoveDown()
     {
+      prevAngle = angle;
       PrevRect[0] = Rect[0];
       PrevRect[1] = Rect[1];
       PrevRect[2] = Rect[2];
@@ -113,6 +116,7 @@ namespace Games
     {
       if (CanMoveLeft())
       {
+        prevAngle = angle;
         PrevRect[0] = Rect[0];
         PrevRect[1] = Rect[1];
         PrevRect[2] = Rect[2];
@@ -143,6 +147,7 @@ namespace Games
     {
       if (CanMoveRight())
       {
+        prevAngle = angle;
         PrevRect[0] = Rect[0];
         PrevRect[1] = Rect[1];
         PrevRect[2] = Rect[2];
@@ -156,8 +161,8 @@ namespace Games
 
     public TetrisFigureType GetFigureType()
     {
-      // The upper bound is exclusive, so the values 1 to 6 are produced.
-      return (TetrisFigureType)rand.Next(1, 7);
+      // The upper bound is exclusive, so the values 1 to 7 are produced.
+      return (TetrisFigureType)rand.Next(1, 8);
     }
 
     /// <summary>
@@ -252,6 +257,7 @@ namespace Games
     /// </summary>
     public void Rotate()
     {
+      prevAngle = angle;
       PrevRect[0] = Rect[0];
       PrevRect[1] = Rect[1];
       PrevRect[2] = Rect[2];

@@ -95,7 +95,7 @@ namespace Games
         void panelField_Paint(object sender, PaintEventArgs e)
         {
             // The snake and apple are built only on the first paint after startup or a restart;
-            // later paints leave them untouched.
+            // later paints, after the panel was covered or minimized, draw them again.
             if (firstTimePaint)
             {
                 snake = new Snake(panelField, appleWidth);
@@ -117,6 +117,11 @@ namespace Games
                 }
                 app.DrawNew();
                 firstTimePaint = false;
+            }
+            else
+            {
+                snake.drawSnakeFirstTime();
+                app.Draw();
             }
         }
 
@@ -162,6 +167,8 @@ namespace Games
 
         private void GameStart()
         {
+            // A restart begins at the starting speed again.
+            timer.Interval = GameSpeed;
             timer.Enabled = true;
             newDirect = Direction.Left;
 
@@ -296,7 +303,7 @@ namespace Games
             drawSnakeFirstTime();
         }
 
-        private void drawSnakeFirstTime()
+        public void drawSnakeFirstTime()
         {
             for (int i = 0; i < snakeRec.Count - 1; i++)
             {
@@ -435,10 +442,19 @@ namespace Games
                 // Each channel is drawn from 0 to 254; the loop retries while the colour equals
                 // white, red or black.
                 Color randCol = Color.FromArgb(randColor.Next(255), randColor.Next(255), randColor.Next(255));
+                brush.Dispose();
                 brush = new SolidBrush(randCol);     
                 if( randCol != Color.White && randCol != Color.Red && randCol != Color.Black)
                     ok = true;
             }
+            gr.FillRectangle(brush, appRec);
+        }
+
+        /// <summary>
+        /// Paints the apple again in its present colour.
+        /// </summary>
+        public void Draw()
+        {
             gr.FillRectangle(brush, appRec);
         }
     }

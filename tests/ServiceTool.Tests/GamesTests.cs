@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Games;
 using Xunit;
@@ -40,10 +41,12 @@ namespace ServiceTool.Tests
             Apple apple = TestUtil.Get<Apple>(game, "app");
             // The head is at column 7 moving right; Left would reverse it and is ignored.
             apple.appRec = new Rectangle(160, 100, 20, 20);
+            snake.EatenApples = 4;
             Tick(game);
             Assert.Equal(new Rectangle(160, 100, 20, 20), snake.snakeRec[snake.snakeRec.Count - 1]);
             Assert.Equal(4, snake.snakeRec.Count);
-            Assert.Equal(1, game.Scores);
+            Assert.Equal(5, game.Scores);
+            Assert.Equal(368, TestUtil.Get<Timer>(game, "timer").Interval);
 
             apple.appRec = new Rectangle(0, 0, 0, 0);
             foreach (Keys k in new[] { Keys.Up, Keys.Left, Keys.Down })
@@ -52,6 +55,8 @@ namespace ServiceTool.Tests
                 Tick(game);
             }
             Assert.Equal(GameStatus.Over, Status(game));
+            Key(game, Keys.Space);
+            Assert.Equal(400, TestUtil.Get<Timer>(game, "timer").Interval);
         }
 
         private static TetrisGame Tetris(out TetrisField field)
@@ -98,6 +103,21 @@ namespace ServiceTool.Tests
             TestUtil.Call(game, "SetScores", 2);
             Assert.Equal(10, game.RowsCounter);
             Assert.Equal(713, timer.Interval);
+        }
+
+        [Fact]
+        public void TetrisFiguresTakeAllSevenShapesAndARolledBackRotationRepeats()
+        {
+            TetrisFigure figure = new TetrisFigure(new Panel(), 20, TetrisFigureType.T, Color.Red, 3, 5);
+            Assert.Equal(7, Enumerable.Range(0, 700).Select(i => figure.GetFigureType()).Distinct().Count());
+
+            Rectangle[] start = (Rectangle[])figure.Rect.Clone();
+            figure.Rotate();
+            Rectangle[] turned = (Rectangle[])figure.Rect.Clone();
+            figure.RollbackLastMove(true);
+            Assert.Equal(start, figure.Rect);
+            figure.Rotate();
+            Assert.Equal(turned, figure.Rect);
         }
 
         [Fact]
