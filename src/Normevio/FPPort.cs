@@ -188,11 +188,12 @@ namespace Normevio
         }
 
         /// <summary>
-        /// In serial mode this does nothing; Close must be called to release the port.
+        /// Closes the socket, or in serial mode the serial port.
         /// </summary>
         public void Dispose()
         {
             if (clientSock != null) clientSock.Close();
+            if (serialPort != null) serialPort.Close();
         }
     }
 }

@@ -81,7 +81,8 @@ namespace Normevio
                 if (!socketIsConnected(clientSock))
                 {
                     // Handlers run on a timer thread, not the UI thread.
-                    foreach (var item in onCloseHandlers)
+                    // A copy, because a reconnect in a handler changes the list.
+                    foreach (var item in onCloseHandlers.ToList())
                         item(clientSock);
                     // Set after the handlers, so FPTcpServ_SocketClosed still sees true and raises
                     // Disconnected once.
@@ -139,16 +140,18 @@ namespace Normevio
             ipep = new IPEndPoint(ip, tcpPort);
             sock = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             IAsyncResult res = sock.BeginConnect(ipep, new AsyncCallback(AcceptConnection), null);
-            // IsRunning is true only if the connect finished within the timeout. On a timeout the
-            // pending connect keeps running and may still call AcceptConnection.
-            IsRunning = res.AsyncWaitHandle.WaitOne(connectTimeoutMs);
+            // IsRunning is true only if the connect succeeded within the timeout. Otherwise the
+            // socket is closed, which ends the pending connect and its retries.
+            IsRunning = res.AsyncWaitHandle.WaitOne(connectTimeoutMs) && sock.Connected;
             if (IsRunning)
             {
                 SocketClosed += FPTcpServ_SocketClosed;
                 // Called directly to finish the accept once the wait succeeds; the async callback
-                // may also run it, which is why AcceptConnection locks.
+                // may also run it, which is why AcceptConnection locks and takes the link once.
                 AcceptConnection(res);
             }
+            else
+                KillSoc(sock);
             return IsRunning;
         }
 
@@ -176,6 +179,7 @@ namespace Normevio
             IsInSniffingMode = false;
             ipep = new IPEndPoint(ip, tcpPort);
             sock = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            SocketClosed -= FPTcpServ_SocketClosed;
             SocketClosed += FPTcpServ_SocketClosed;
             res = sock.BeginConnect(ipep, new AsyncCallback(AcceptConnection), null);
             IsRunning = true;
@@ -215,6 +219,8 @@ namespace Normevio
                 throw new Exception("Socket already stopped");
 
             KillSoc(sock);
+            if (clientSock != null)
+                KillSoc(clientSock);
             IsSocketConnected = false; // flag for goEPC / client
             AutoReconnect = false;
             IsRunning = false;     // flag for FP TCP server
@@ -246,7 +252,7 @@ namespace Normevio
             // other threads.
             lock (this)
             {
-                if (sock == null)
+                if (sock == null || (!IsInSniffingMode && IsSocketConnected))
                     return;
 
                 //Connects to device tcp server and accepts connection
@@ -259,7 +265,15 @@ namespace Normevio
                     else
                         clientSock = sock;
                 }
-                catch { return; }
+                catch
+                {
+                    // A failed accept is armed again, so a later device can still connect; once
+                    // the listening socket is closed BeginAccept throws and accepting ends.
+                    if (IsInSniffingMode)
+                        try { sock.BeginAccept(new AsyncCallback(AcceptConnection), null); }
+                        catch { }
+                    return;
+                }
 
                 // In listen mode accepting starts again at once, so a later device connect
                 // replaces clientSock.

@@ -2,7 +2,6 @@ using System;
 using System.IO.Ports;
 using System.Net;
 using System.Net.Sockets;
-using System.Threading;
 using System.Windows.Forms;
 using Normevio;
 using Normevio.ServiceTool;
@@ -95,12 +94,7 @@ namespace ServiceTool
                 if (Settings.Default.IsPcClient)
                 {
                     IPAddress ip = IPAddress.Parse(Settings.Default.IP);
-                    // A refused connect is retried in the background, so the link counts only
-                    // once the socket is really connected.
-                    tcp.Connect(ip, Settings.Default.TCP, 3000);
-                    for (int i = 0; i < 30 && !tcp.IsSocketConnected; i++)
-                        Thread.Sleep(100);
-                    if (!tcp.IsSocketConnected)
+                    if (!tcp.Connect(ip, Settings.Default.TCP, 3000))
                         throw new Exception("Can not connect to " + ip + ":" + Settings.Default.TCP + ".");
                 }
                 else

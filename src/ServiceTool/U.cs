@@ -15,10 +15,13 @@ namespace ServiceTool
         public static char[] trimerSpace = new char[] { ' ', '\0' };
 
         /// <summary>
-        /// Number from a device text line, always with '.' as the decimal separator.
+        /// Number from a device text line, always with '.' as the decimal separator; an empty field
+        /// is 0.
         /// </summary>
         public static decimal s2d(string s)
         {
+            if (string.IsNullOrWhiteSpace(s))
+                return 0;
             return decimal.Parse(s.Trim(), NumberStyles.Number, CultureInfo.InvariantCulture);
         }
 

@@ -86,8 +86,11 @@ namespace ServiceTool.Tests
         [Fact]
         public void SalesLoadFromLinesSkippingBadOnes()
         {
-            List<TSale> sales = TSale.LoadSales(new[] { SaleLine(false), "broken\tline", SaleLine(true) });
-            Assert.Equal(2, sales.Count);
+            List<TSale> sales = TSale.LoadSales(new[] { SaleLine(false), "broken\tline", SaleLine(true), SaleLine(false).Replace("INV1", "") });
+            Assert.Equal(3, sales.Count);
+            Assert.Equal("", sales[2].InvoiceNumber);
+            Assert.Equal(10.00m, sales[2].TotalAmount);
+            Assert.Equal("U123", sales[2].GMP3UniqueNumber);
             TSale s = sales[0];
             Assert.Equal(new DateTime(2020, 3, 15, 14, 5, 0), s.Date);
             Assert.Equal("ADA", s.CashierName);
@@ -123,8 +126,16 @@ namespace ServiceTool.Tests
                 "5\t1\t1\t77\tTea  \t18\tPG\t3\t2.50\t7.00\t1.07",
                 "5\t2\t2\t1\tDep\t8\tG\t1\t1.00\t1.20\t0.10",
                 "5\t3\t1\t78\tCake\t8\tPG\t1\t4.00\t4.00\t0.30\t0.25\t0.25",
-                "5\t0\t4\t0\tThank you"
+                "5\t0\t4\t0\tThank you",
+                "5\t4\t2\t2\tDep\t8\t\t2\t1.00\t2.00\t0.20",
+                "5\t5\t1\t79\tMilk\t8\tPG\t1\t2.00\t2.20\t0.10\t0.20",
+                "5\t6\t1\t80\tMilk\t8\tPG\t1\t2.00\t2.20\t0.10\t0.20\t"
             });
+            Assert.Equal(2m, d[4].Quantity);
+            Assert.Equal(0.20m, d[4].VATAmount);
+            Assert.Equal(0.20m, d[5].Addition);
+            Assert.Equal(0m, d[6].Discount);
+            Assert.Equal(0.20m, d[6].Addition);
             Assert.Equal("Tea", d[0].Name);
             Assert.Equal(0.50m, d[0].Discount);
             Assert.Equal("PG", d[0].ProductGroupId);

@@ -109,6 +109,59 @@ namespace ServiceTool.Tests
         }
 
         [Fact]
+        public void TcpLinkIsRefusedTakenOnceAndClosedOnStop()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            using (Normevio.FPTcpServ refused = new Normevio.FPTcpServ())
+            {
+                Assert.False(refused.Connect(IPAddress.Loopback, port, 3000));
+                Assert.False(refused.IsRunning);
+            }
+
+            // A device that answers too late: its connect must not come through afterwards.
+            TcpListener busy = new TcpListener(IPAddress.Loopback, 0);
+            busy.Start(0);
+            TcpClient queued = new TcpClient("127.0.0.1", ((IPEndPoint)busy.LocalEndpoint).Port);
+            int connects = 0;
+            using (Normevio.FPTcpServ late = new Normevio.FPTcpServ())
+            {
+                late.Connected += (s, sock) => Interlocked.Increment(ref connects);
+                Assert.False(late.Connect(IPAddress.Loopback, ((IPEndPoint)busy.LocalEndpoint).Port, 300));
+                busy.AcceptTcpClient();
+                Thread.Sleep(2000);
+                Assert.Equal(0, connects);
+            }
+            queued.Close();
+            busy.Stop();
+
+            using (DeviceHost host = new DeviceHost())
+            using (Normevio.FPTcpServ client = new Normevio.FPTcpServ())
+            {
+                client.Connected += (s, sock) => Interlocked.Increment(ref connects);
+                Assert.True(client.Connect(IPAddress.Loopback, host.Port, 3000));
+                Thread.Sleep(300);
+                Assert.Equal(1, connects);
+                client.Stop();
+            }
+
+            Socket accepted = null;
+            using (Normevio.FPTcpServ server = new Normevio.FPTcpServ())
+            {
+                server.Connected += (s, sock) => accepted = sock;
+                server.Listen(port);
+                TcpClient device = new TcpClient("127.0.0.1", port);
+                WaitFor(() => accepted != null);
+                server.Stop();
+                device.ReceiveTimeout = 2000;
+                Assert.Equal(0, device.GetStream().Read(new byte[1], 0, 1));
+                device.Close();
+            }
+        }
+
+        [Fact]
         public void WrongAddressOrClosedPortIsReported()
         {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);

@@ -265,9 +265,9 @@ namespace Normevio.ServiceTool.BObjects.Sales
         #region Static
         /// <summary>
         /// Parses one receipt per line, tab separated, fields read strictly in order through n.
-        /// Empty fields are dropped by RemoveEmptyEntries, which shifts every later field left, so
-        /// a blank column can misalign or reject the line. Any line that fails to parse is skipped
-        /// silently, so the result may hold fewer receipts than lines and never throws.
+        /// Empty fields keep their place, so a blank column such as the invoice number reads as an
+        /// empty text. Any line that fails to parse is skipped silently, so the result may hold
+        /// fewer receipts than lines and never throws.
         /// </summary>
         public static List<TSale> LoadSales(string[] lines)
         {
@@ -277,7 +277,7 @@ namespace Normevio.ServiceTool.BObjects.Sales
                 try
                 {
                     int n = 0;
-                    string[] parts = lines[i].Split(new char[] { '\t' }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] parts = lines[i].Split(new char[] { '\t' }, StringSplitOptions.None);
 
                     TSale sale = new TSale();
 

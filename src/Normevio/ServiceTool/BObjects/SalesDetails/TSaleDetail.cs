@@ -93,9 +93,8 @@ namespace Normevio.ServiceTool.BObjects.SalesDetails {
         public static List<TSaleDetail> LoadSaleDetails(string[] lines) {
             var res = new List<TSaleDetail>(); 
             for (int i = 0; i < lines.Length; i ++) {
-                // Empty fields are dropped, so every field up to the last one read must be
-                // non-empty or the later indexes shift.
-                var vals = lines[i].Split(new char[] { '\t' }, StringSplitOptions.RemoveEmptyEntries);
+                // Empty fields keep their place, so every field stays at its index.
+                var vals = lines[i].Split(new char[] { '\t' }, StringSplitOptions.None);
                 TSaleDetail saleDetail = new TSaleDetail();
                 saleDetail.ReceiptId = int.Parse(vals[0]);
                 saleDetail.Name = vals[4].TrimEnd(U.trimerSpace);
@@ -109,11 +108,11 @@ namespace Normevio.ServiceTool.BObjects.SalesDetails {
                     saleDetail.Price = U.s2d(vals[8]);
                     saleDetail.Amount = U.s2d(vals[9]);
                     saleDetail.VATAmount = U.s2d(vals[10]);
-                    // Without addition and discount fields, both come from the gap between price
-                    // times quantity and amount. For 2.50 × 3 = 7.50, an amount of 7.00 gives
+                    // Without both addition and discount fields, both come from the gap between
+                    // price times quantity and amount. For 2.50 × 3 = 7.50, an amount of 7.00 gives
                     // discount 0.50, 8.00 gives addition 0.50, and an equal amount gives 0 for
                     // both.
-                    if (vals.Length > 11) {
+                    if (vals.Length > 12) {
                         saleDetail.Addition = U.s2d(vals[11]);
                         saleDetail.Discount = U.s2d(vals[12]);
                     } else {
