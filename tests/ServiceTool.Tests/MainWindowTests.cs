@@ -40,6 +40,18 @@ namespace ServiceTool.Tests
             }
         }
 
+        /// <summary>
+        /// A loopback port that nothing listens on.
+        /// </summary>
+        private static int FreePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+
         private static void Restore()
         {
             Settings.Default.IP = "192.168.55.101";
@@ -79,10 +91,7 @@ namespace ServiceTool.Tests
         [Fact]
         public void ListensForTheDeviceAndNoticesItsDrop()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = FreePort();
             using (FormServiceTool form = Window("127.0.0.1", port, false))
             {
                 try
@@ -111,10 +120,7 @@ namespace ServiceTool.Tests
         [Fact]
         public void TcpLinkIsRefusedTakenOnceAndClosedOnStop()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = FreePort();
             using (Normevio.FPTcpServ refused = new Normevio.FPTcpServ())
             {
                 Assert.False(refused.Connect(IPAddress.Loopback, port, 3000));
@@ -124,12 +130,13 @@ namespace ServiceTool.Tests
             // A device that answers too late: its connect must not come through afterwards.
             TcpListener busy = new TcpListener(IPAddress.Loopback, 0);
             busy.Start(0);
-            TcpClient queued = new TcpClient("127.0.0.1", ((IPEndPoint)busy.LocalEndpoint).Port);
+            int busyPort = ((IPEndPoint)busy.LocalEndpoint).Port;
+            TcpClient queued = new TcpClient("127.0.0.1", busyPort);
             int connects = 0;
             using (Normevio.FPTcpServ late = new Normevio.FPTcpServ())
             {
                 late.Connected += (s, sock) => Interlocked.Increment(ref connects);
-                Assert.False(late.Connect(IPAddress.Loopback, ((IPEndPoint)busy.LocalEndpoint).Port, 300));
+                Assert.False(late.Connect(IPAddress.Loopback, busyPort, 300));
                 busy.AcceptTcpClient();
                 Thread.Sleep(2000);
                 Assert.Equal(0, connects);
@@ -164,10 +171,7 @@ namespace ServiceTool.Tests
         [Fact]
         public void WrongAddressOrClosedPortIsReported()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = FreePort();
             using (FormServiceTool form = Window("127.0.0.x", port, true))
             {
                 try
