@@ -77,12 +77,12 @@ namespace Games
         // Form subclass fails this check.
         if (parent.GetType().BaseType == typeof(Form))
         {
-            Button ButtonExit = new Button();
-            ButtonExit.Location = new Point(panelScores.Width - 40, panelScores.Height - 30);
-            ButtonExit.Size = new Size(35, 25);
-            ButtonExit.Text = "Exit";
-            ButtonExit.Click += (a, b) => ((Form)parent).Close();
-            panelScores.Controls.Add(ButtonExit);
+            Button exitButton = new Button();
+            exitButton.Location = new Point(panelScores.Width - 40, panelScores.Height - 30);
+            exitButton.Size = new Size(35, 25);
+            exitButton.Text = "Exit";
+            exitButton.Click += (a, b) => ((Form)parent).Close();
+            panelScores.Controls.Add(exitButton);
         }
 
         parent.Controls.Add(panelScores);

@@ -14,7 +14,7 @@ namespace Games
     {
         Direction newDirect;
         Snake snake;
-        Apple app;
+        Apple apple;
         int appleWidth;
         bool firstTimePaint = true;
 
@@ -46,11 +46,11 @@ namespace Games
             panelScores.Size = new Size(panelField.Size.Width, parent.Height - panelField.Height);
             panelScores.BackColor = Color.LightBlue;
 
-            Label label_scoresAsFor = new Label();
-            label_scoresAsFor.Text = "Scores: ";
-            label_scoresAsFor.Location = new Point(5, 5);
-            label_scoresAsFor.Size = new Size(45, 25);
-            panelScores.Controls.Add(label_scoresAsFor);
+            Label labelScoresText = new Label();
+            labelScoresText.Text = "Scores: ";
+            labelScoresText.Location = new Point(5, 5);
+            labelScoresText.Size = new Size(45, 25);
+            panelScores.Controls.Add(labelScoresText);
 
             labelScores.Text = "0";
             labelScores.AutoSize = false;
@@ -99,29 +99,29 @@ namespace Games
             if (firstTimePaint)
             {
                 snake = new Snake(panelField, appleWidth);
-                app = new Apple(panelField, appleWidth);
+                apple = new Apple(panelField, appleWidth);
                 bool ok = false;
                 // Picks apple cells until one overlaps no snake cell.
                 while (!ok)
                 {
-                    app.RecalcNext();
+                    apple.RecalcNext();
                     ok = true;
                     for (int i = 0; i < snake.snakeRec.Count; i++)
                     {
-                        if (app.appRec.IntersectsWith(snake.snakeRec[i]))
+                        if (apple.appRec.IntersectsWith(snake.snakeRec[i]))
                         {
                             ok = false;
                             break;
                         }
                     }
                 }
-                app.DrawNew();
+                apple.DrawNew();
                 firstTimePaint = false;
             }
             else
             {
                 snake.drawSnakeFirstTime();
-                app.Draw();
+                apple.Draw();
             }
         }
 
@@ -130,7 +130,7 @@ namespace Games
             try {
                 snake.StartMove(newDirect);
                 // The head is the last rectangle in the list.
-                if (snake.snakeRec.Last().IntersectsWith(app.appRec))
+                if (snake.snakeRec.Last().IntersectsWith(apple.appRec))
                 {
                     snake.EndMove(true);
                     Scores = snake.EatenApples;
@@ -145,18 +145,18 @@ namespace Games
                     bool ok = false;
                     while (!ok)
                     {
-                        app.RecalcNext();
+                        apple.RecalcNext();
                         ok = true;
                         for (int i = 0; i < snake.snakeRec.Count; i++)
                         {
-                            if (app.appRec.IntersectsWith(snake.snakeRec[i]))
+                            if (apple.appRec.IntersectsWith(snake.snakeRec[i]))
                             {
                                 ok = false;
                                 break;
                             }
                         }
                     }
-                    app.DrawNew();
+                    apple.DrawNew();
                 }
                 else snake.EndMove(false);
             }
@@ -263,9 +263,9 @@ namespace Games
     /// </summary>
     public class Snake
     {
-        Brush colorHead;
-        Brush colorBody;
-        Brush colorEmpty;
+        Brush brushHead;
+        Brush brushBody;
+        Brush brushEmpty;
 
         int x, y;
         int step;
@@ -283,9 +283,9 @@ namespace Games
 
         public Snake(Control parent, int width)
         {
-            colorHead = new SolidBrush(Color.Black);
-            colorBody = new SolidBrush(Color.Red);
-            colorEmpty = new SolidBrush(parent.BackColor);
+            brushHead = new SolidBrush(Color.Black);
+            brushBody = new SolidBrush(Color.Red);
+            brushEmpty = new SolidBrush(parent.BackColor);
             gr = parent.CreateGraphics();
             // Starts three cells long in row 5, covering columns 5 to 7 with the head at column 7.
             x = width * 5;
@@ -307,9 +307,9 @@ namespace Games
         {
             for (int i = 0; i < snakeRec.Count - 1; i++)
             {
-                gr.FillRectangle(colorBody, snakeRec[i]);
+                gr.FillRectangle(brushBody, snakeRec[i]);
             }
-            gr.FillRectangle(colorHead, snakeRec.Last());
+            gr.FillRectangle(brushHead, snakeRec.Last());
         }
 
         public void StartMove(Direction newDir)
@@ -363,9 +363,9 @@ namespace Games
                     break;
             }
 
-            gr.FillRectangle(colorBody, snakeRec.Last());
+            gr.FillRectangle(brushBody, snakeRec.Last());
             snakeRec.Add(new Rectangle(x, y, step, step));
-            gr.FillRectangle(colorHead, snakeRec.Last());
+            gr.FillRectangle(brushHead, snakeRec.Last());
 
             // The tail is still in the list here, so moving into the cell the tail is about to
             // leave also counts as a self-collision.
@@ -384,7 +384,7 @@ namespace Games
         {
             if (!appleEaten)
             {
-                gr.FillRectangle(colorEmpty, snakeRec[0]);
+                gr.FillRectangle(brushEmpty, snakeRec[0]);
                 snakeRec.RemoveAt(0);
             }
             else 

@@ -38,7 +38,7 @@ namespace ServiceTool.Tests
             Assert.Equal(400, TestUtil.Get<Timer>(game, "timer").Interval);
 
             Snake snake = TestUtil.Get<Snake>(game, "snake");
-            Apple apple = TestUtil.Get<Apple>(game, "app");
+            Apple apple = TestUtil.Get<Apple>(game, "apple");
             // The head is at column 7 moving right; Left would reverse it and is ignored.
             apple.appRec = new Rectangle(160, 100, 20, 20);
             snake.EatenApples = 4;
