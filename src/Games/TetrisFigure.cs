@@ -38,7 +38,7 @@ namespace Games
       // BottomRowIndex tracks the figure's bottom row in field coordinates: 12 at spawn and
       // decreasing by one on each step down.
       this.BottomRowIndex = 12;
-      ColorBody = Color.FromArgb(randColor.Next(255), randColor.Next(255), randColor.Next(255)); ;
+      ColorBody = Color.FromArgb(randColor.Next(255), randColor.Next(255), randColor.Next(255));
       BrushBody = new SolidBrush(ColorBody);
       ColorParent = parent.BackColor;
       BrushParent = new SolidBrush(ColorParent);

@@ -283,8 +283,7 @@ namespace Games
       labelScores.Text = Scores.ToString();
       // A 4-row clear that jumps from 8 to 12 rows skips the multiple of 10, so no speed-up
       // happens that time.
-      int mod = RowsCounter % AccelerateOn;
-      if (RowsCounter != 0 && mod == 0)
+      if (RowsCounter != 0 && RowsCounter % AccelerateOn == 0)
         this.timer.Interval -= (this.timer.Interval * SpeedAccelerationPercents / 100);
     }
 

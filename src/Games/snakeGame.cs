@@ -18,9 +18,9 @@ namespace Games
         int appleWidth;
         bool firstTimePaint = true;
 
-        /// <param name="width">pixels for recognised width</param>
-        /// <param name="height">pixels for recognised height</param>
-        /// <param name="applesWidth">pixels for app</param>
+        /// <param name="width">width of the host area in pixels</param>
+        /// <param name="height">height of the host area in pixels</param>
+        /// <param name="applesWidth">edge of one cell, and of the apple, in pixels</param>
         public SnakeGame(Control parentControl, int width, int height, int applesWidth)
             : base()
         {
@@ -136,8 +136,7 @@ namespace Games
                     Scores = snake.EatenApples;
                     // Every AccelerateOn apples the interval shrinks by SpeedAccelerationPercents,
                     // rounded down by integer division: 400 ms becomes 368, then 339.
-                    int mod = snake.EatenApples % AccelerateOn;
-                    if (mod == 0 && snake.EatenApples != 0)
+                    if (snake.EatenApples % AccelerateOn == 0 && snake.EatenApples != 0)
                     {
                         timer.Interval -= timer.Interval * SpeedAccelerationPercents / 100;
                     }
