@@ -28,26 +28,26 @@ namespace Normevio
 
         public byte[] ToArray()
         {
-            List<byte> lstart = new List<byte>();
+            List<byte> frame = new List<byte>();
 
             int size = this.Data.Length;
             // BitConverter byte order follows the machine, little-endian on usual Windows
             // hardware, so the device must read the length that way.
-            byte[] sSize = BitConverter.GetBytes(size);
+            byte[] bSize = BitConverter.GetBytes(size);
 
-            lstart.Add(cmdnew_start_byte);
-            lstart.Add(this.CmdId);
-            lstart.Add((byte)Action);
-            lstart.Add((byte)DataType);
-            lstart.AddRange(sSize);
+            frame.Add(cmdnew_start_byte);
+            frame.Add(this.CmdId);
+            frame.Add((byte)Action);
+            frame.Add((byte)DataType);
+            frame.AddRange(bSize);
 
             if (size > 0)
-                lstart.AddRange(this.Data);
+                frame.AddRange(this.Data);
 
-            byte[] hash = Sha256generator.SHA256.MessageSHA256(lstart.ToArray<byte>());
-            lstart.AddRange(hash);
+            byte[] hash = Sha256generator.SHA256.MessageSHA256(frame.ToArray());
+            frame.AddRange(hash);
             
-            return lstart.ToArray();
+            return frame.ToArray();
         }
 
         /// <summary>

@@ -100,9 +100,9 @@ namespace Normevio.ServiceTool.BObjects.Articles {
         public int CompareTo(object obj) {
             if (obj == null) return 1;
 
-            var otherBOArticle = obj as int?;
-            if (otherBOArticle != null)
-                return Id.CompareTo(otherBOArticle);
+            var otherId = obj as int?;
+            if (otherId != null)
+                return Id.CompareTo(otherId);
             else
                 throw new ArgumentException("Object is not a String");
         }
@@ -128,7 +128,7 @@ namespace Normevio.ServiceTool.BObjects.Articles {
             idx = 2;
             var artGroupIdx = idx++;
             // Null when no loaded group has this ID.
-            res.ArtGroup = artGroups.Where(gr => gr.Id == int.Parse(data[artGroupIdx].ToString())).FirstOrDefault();
+            res.ArtGroup = artGroups.Where(gr => gr.Id == int.Parse(data[artGroupIdx])).FirstOrDefault();
             res.ProductGroup = data[idx++];
             res.Name = data[idx++];
             res.Barcode = data[idx++];
@@ -155,7 +155,7 @@ namespace Normevio.ServiceTool.BObjects.Articles {
             var res = new List<TArticle>();
             var artGroups = TArtGroup.LoadArtGroups(dtArtGr);
             foreach (DataRow row in dt.Rows) {
-                decimal val_outValueDecimal;
+                decimal parsed;
                 var article = new TArticle();
                 article.Id = int.Parse(row[0].ToString());
                 // An empty ArtGroup column leaves the reference null instead of failing int.Parse.
@@ -170,10 +170,10 @@ namespace Normevio.ServiceTool.BObjects.Articles {
                 article.Barcode = row[idx++].ToString() ?? string.Empty;
                 // Parses with the current culture; a value that fails to parse becomes 0 instead
                 // of throwing.
-                article.Price = decimal.TryParse(row[idx++].ToString(), out val_outValueDecimal) ? val_outValueDecimal : 0;
-                article.QtyInStock = decimal.TryParse(row[idx++].ToString(), out val_outValueDecimal) ? val_outValueDecimal : 0;
-                article.SalesAmount = decimal.TryParse(row[idx++].ToString(), out val_outValueDecimal) ? val_outValueDecimal : 0;
-                article.SalesQty = decimal.TryParse(row[idx++].ToString(), out val_outValueDecimal) ? val_outValueDecimal : 0;
+                article.Price = decimal.TryParse(row[idx++].ToString(), out parsed) ? parsed : 0;
+                article.QtyInStock = decimal.TryParse(row[idx++].ToString(), out parsed) ? parsed : 0;
+                article.SalesAmount = decimal.TryParse(row[idx++].ToString(), out parsed) ? parsed : 0;
+                article.SalesQty = decimal.TryParse(row[idx++].ToString(), out parsed) ? parsed : 0;
                 article.UnitMeasure = row[idx++].ToString() ?? string.Empty;
                 // Enum.Parse accepts a member name or its numeric value and throws on an empty or
                 // unknown value.
