@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Normevio.ServiceTool;
 using Normevio;
 using System.Drawing;
-using Normevio.Enums;
 using Microsoft.WindowsMobile.Rapi;
 
 namespace ServiceTool.Controls
