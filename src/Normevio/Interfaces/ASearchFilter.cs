@@ -1,23 +1,23 @@
 namespace Normevio.Interfaces
 {
     /// <summary>
-    /// Base of the search filters: an empty search text lets every object through, otherwise F
-    /// tells whether a value contains the text, case ignored.
+    /// Base of the search filters: an empty search text lets every object through, otherwise
+    /// Matches tells whether a value contains the text, case ignored.
     /// </summary>
     public abstract class ASearchFilter
     {
-        protected string sStart;
+        protected string searchText;
         protected bool skipObjFilteringAndRetTrue;
 
         protected ASearchFilter(string s)
         {
-            sStart = s == null ? "" : s.Trim();
-            skipObjFilteringAndRetTrue = sStart.Length == 0;
+            searchText = s == null ? "" : s.Trim();
+            skipObjFilteringAndRetTrue = searchText.Length == 0;
         }
 
-        protected bool F(object value)
+        protected bool Matches(object value)
         {
-            return value != null && value.ToString().ToLower().Contains(sStart.ToLower());
+            return value != null && value.ToString().ToLower().Contains(searchText.ToLower());
         }
     }
 }

@@ -232,9 +232,9 @@ namespace ServiceTool.Controls
             public bool OperatorCharges(TOperator bv)
             {
                 bool b = skipObjFilteringAndRetTrue;
-                if (!b && !sStart.IsEmpty())
+                if (!b && !searchText.IsEmpty())
                 {
-                    b = F(bv.UserName) || F(bv.Role) || F(bv.Password);
+                    b = Matches(bv.UserName) || Matches(bv.Role) || Matches(bv.Password);
                 }
                 return b;
             }
