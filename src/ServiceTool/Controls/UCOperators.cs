@@ -216,12 +216,12 @@ namespace ServiceTool.Controls
         {
             // Before the first Reload the DataSource is a Type, so this cast yields null and there
             // is nothing to search.
-            var sou = (bsOperators.DataSource as BindingListView<TOperator>);
-            if (sou == null)
+            var view = (bsOperators.DataSource as BindingListView<TOperator>);
+            if (view == null)
                 return;
             //Filters
-            TOperatorFilters fil = new TOperatorFilters(s);
-            sou.ApplyFilter(fil.OperatorCharges);
+            TOperatorFilters filter = new TOperatorFilters(s);
+            view.ApplyFilter(filter.OperatorMatches);
         }
 
         //search class
@@ -229,7 +229,7 @@ namespace ServiceTool.Controls
         {
             public TOperatorFilters(string s) : base(s) { }
 
-            public bool OperatorCharges(TOperator bv)
+            public bool OperatorMatches(TOperator bv)
             {
                 bool b = skipObjFilteringAndRetTrue;
                 if (!b && !searchText.IsEmpty())
