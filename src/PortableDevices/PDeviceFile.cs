@@ -10,13 +10,13 @@ namespace PortableDevices
         {
             // Text after the last dot: "log.tar.gz" gives "gz", and a name with no dot gives the
             // whole name.
-            Extension = name.Split('.').LastOrDefault().ToString();
+            Extension = name.Split('.').LastOrDefault();
         }
 
         public PDeviceFile(string id, string name, ulong size)
             : base(id, name, size)
         {
-            Extension = name.Split('.').LastOrDefault().ToString();
+            Extension = name.Split('.').LastOrDefault();
         }
         public string Path
         {

@@ -240,7 +240,7 @@ using System;
                         // to this new instance below. Any earlier reference to the old list keeps
                         // the stale rows.
                         this.listTransfer = new BindingList<FileTransfer>(
-                            ((IList<FileTransfer>)xs.Deserialize(r)).ToList<FileTransfer>());
+                            ((IList<FileTransfer>)xs.Deserialize(r)).ToList());
 
                         foreach (FileTransfer transfer in this.listTransfer)
                         {
@@ -371,18 +371,14 @@ using System;
             {
                 this.SetInfo("Downloading...");
 
-                FileInfo tempFile = Program.pdev.DownloadFile(file, path);
-
-                return tempFile;
+                return Program.pdev.DownloadFile(file, path);
             }
 
             private PDeviceFile CopyFileToDevice(string fileName, string filePath, PDeviceFolder destinationFolder)
             {
                 this.SetInfo("Uploading...");
 
-                PDeviceFile pmemFile = Program.pdev.CopyFileToDevice(fileName, filePath, destinationFolder);
-
-                return pmemFile;
+                return Program.pdev.CopyFileToDevice(fileName, filePath, destinationFolder);
             }
 
             private void butDownload_Click(object sender, EventArgs e)

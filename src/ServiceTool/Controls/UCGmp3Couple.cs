@@ -430,8 +430,8 @@ namespace ServiceTool.Controls
                 // added to the list again.
                 string randomNumber = Program.fp.SendCommandGetArray("ZK;2")[1];
                 SetSuccess("Random number generated successfully " + randomNumber);
-                cbReceiptNumber.Items.Add(randomNumber.ToString());
-                cbReceiptNumber.SelectedItem = randomNumber.ToString();
+                cbReceiptNumber.Items.Add(randomNumber);
+                cbReceiptNumber.SelectedItem = randomNumber;
 
             }
             catch (Exception exc)
@@ -938,8 +938,7 @@ namespace ServiceTool.Controls
             // If the library version cannot be read, the box keeps its previous text.
             try
             {
-                string lib = "GMP3Library:" + Normevio.GMP3Library.GetVersion();
-                tbLibVersion.Text = lib;
+                tbLibVersion.Text = "GMP3Library:" + Normevio.GMP3Library.GetVersion();
             }
             catch
             {
