@@ -55,9 +55,6 @@ namespace System.Windows.Forms
         DataGridViewAdvancedBorderStyle advancedBorderStyle,
         DataGridViewPaintParts paintParts)
         {
-            // Paint the background of the cell.
-            System.Drawing.Brush backgroundBrush =
-            new System.Drawing.SolidBrush(cellStyle.BackColor);
             System.Drawing.Brush foreBrush =
               new System.Drawing.SolidBrush(cellStyle.ForeColor);
             // paint backgroung
@@ -98,7 +95,6 @@ namespace System.Windows.Forms
             {          
                 g.DrawString(((Normevio.ServiceTool.BObjects.FileTransferStatus)value).ToFriendlyString(), cellStyle.Font, foreBrush, cellBounds.X + 4, cellBounds.Y + 6); 
             }
-            backgroundBrush.Dispose();
             foreBrush.Dispose();
         }
     }
