@@ -1143,12 +1143,10 @@ namespace ServiceTool.Controls
             }
         }
 
-        #region NEW ACC CODE
         private void butDeleteKeys_Click(object sender, EventArgs e)
         {
             new FormExternalDeviceInfo().ShowDialog();
         }
-        #endregion
 
         #region GMP3 test data
         private void butShowKeys_Click(object sender, EventArgs e)

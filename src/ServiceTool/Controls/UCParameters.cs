@@ -32,15 +32,11 @@ namespace ServiceTool.Controls
         public int iAutoSleepTime;
         public bool isLoaded = false;
 
-        #region UI Project
-
         public bool IsTabChanged
         {
             get;
             private set;
         }
-
-        #endregion
 
         public UCParameters()
         {
@@ -53,11 +49,7 @@ namespace ServiceTool.Controls
             ucbPrintLogo.DataSource = printLogoList;
             ucbExtendedReport.DataSource = extndRepList;
 
-            #region UI Project
-
             IsTabChanged = false;
-
-            #endregion
         }
 
         private void btnReload_Click(object sender, EventArgs e)
@@ -67,12 +59,8 @@ namespace ServiceTool.Controls
 
         public void Reload()
         {
-            #region UI Project
-
             // Cleared first so that any failure below leaves the panel marked as not loaded.
             isLoaded = false;
-
-            #endregion
             if (Program.fp == null)
             {
                 SetError("Device's PC connection is not active!");
@@ -84,7 +72,6 @@ namespace ServiceTool.Controls
             try
             {
                 string[] resp = Program.fp.SendCommandGetArray("{0}{1}", 'e', 'P');
-                #region UI Project
                 sPOSNumber = resp[1];
                 utbNoPOS.Text = sPOSNumber;
                 sRecLimit = resp[2];
@@ -97,27 +84,17 @@ namespace ServiceTool.Controls
                 bEJFontLow = ucbEJFont.SelectedIndex == 1;
 
 
-                #endregion
-
                 string[] respxParamsEp = Program.fp.SendCommandGetArray("ep");
-
-                #region UI Project
 
                 ucbPrintLogo.SelectedIndex = int.Parse(respxParamsEp[1]);
                 bPrintLogo = ucbPrintLogo.SelectedIndex == 1;
-
-                #endregion
 
                 sCashDrawer = respxParamsEp[2];
                 sAutoCut = respxParamsEp[3];
                 sTranspDisplay = respxParamsEp[4];
 
-                #region UI Project
-
                 ucbExtendedReport.SelectedIndex = int.Parse(respxParamsEp[5]);
                 bExtendedReport = ucbExtendedReport.SelectedIndex == 1;
-
-                #endregion
 
                 sAutoLogOff = respxParamsEp[6];
 
@@ -130,11 +107,7 @@ namespace ServiceTool.Controls
                 else
                     utbAutoLogOff.Text = Program.NA;
 
-                #region UI Project
-
                 isLoaded = true;
-
-                #endregion
 
                 SetSuccess("Parameters loaded successfully.");
             }
@@ -143,12 +116,8 @@ namespace ServiceTool.Controls
                 SetError("Communication error while loading parameters. " + ex.Message.Replace("\r\n", ""));
             }
 
-            #region UI Project
-
             // Reset after reading, so values just loaded don't count as user edits.
             IsTabChanged = false;
-
-            #endregion
             Cursor.Current = Cursors.Default;
 
         }
@@ -156,52 +125,32 @@ namespace ServiceTool.Controls
         private void utbNoPOS_TextChanged(object sender, EventArgs e)
         {
             sPOSNumber = utbNoPOS.uText;
-            #region UI Project
-
             IsTabChanged = true;
-
-            #endregion
         }
 
         private void utbInvLimit_TextChanged(object sender, EventArgs e)
         {
             sRecLimit = utbInvLimit.uText;
-            #region UI Project
-
             IsTabChanged = true;
-
-            #endregion
         }
 
         private void ucbEJFont_SelectedIndexChanged(object sender, EventArgs e)
         {
             bEJFontLow = ucbEJFont.SelectedIndex == 1;
-            #region UI Project
-
             IsTabChanged = true;
-
-            #endregion
         }
 
         private void ucbPrintLogo_SelectedIndexChanged(object sender, EventArgs e)
         {
             bPrintLogo = ucbPrintLogo.SelectedIndex == 1;
-            #region UI Project
-
             IsTabChanged = true;
-
-            #endregion
         }
 
 
         private void ucbExtendedReport_SelectedIndexChanged(object sender, EventArgs e)
         {
             bExtendedReport = ucbExtendedReport.SelectedIndex == 1;
-            #region UI Project
-
             IsTabChanged = true;
-
-            #endregion
         }
 
         private void utbAutoLogOff_TextChanged(object sender, EventArgs e)
@@ -212,11 +161,7 @@ namespace ServiceTool.Controls
                     // Input that doesn't parse, including an empty box, puts back the last valid
                     // number. Assigning Text here raises this handler again.
                     iAutoSleepTime = int.Parse(utbAutoLogOff.Text);
-                    #region UI Project
-
                     IsTabChanged = true;
-
-                    #endregion
                 }
                 catch
                 {
@@ -259,8 +204,6 @@ namespace ServiceTool.Controls
                     , sWtBCPrefix
                     , ucbEJFont.SelectedIndex.ToString());
 
-            #region UI Project
-
                 // Cash drawer, auto cut, display and auto log off are echoed back exactly as last
                 // read, so settings this panel doesn't show stay unchanged on the device.
                 Program.fp.SendCommand(true, "{0}{1};{2};{3};{4};{5};{6};{7}", 'E', 'p', 
@@ -268,7 +211,6 @@ namespace ServiceTool.Controls
                     sCashDrawer, sAutoCut, sTranspDisplay,
                     ucbExtendedReport.SelectedIndex.ToString(),
                     sAutoLogOff);
-            #endregion
 
                 // Both device commands have already been sent at this point. If the parse or the
                 // registry write fails, the device parameters stay written but the sleep time is
@@ -279,11 +221,7 @@ namespace ServiceTool.Controls
                     SetAutoSleep();
                 }
                 SetSuccess("Parameters set successful.");
-                #region UI Project
-
                 IsTabChanged = false;
-
-                #endregion
             }
             catch (Exception ex)
             {
@@ -351,8 +289,6 @@ namespace ServiceTool.Controls
             }
         }
 
-        #region UI Project
-
         /// <summary>
         /// Clicking the status strip clears the current message.
         /// </summary>
@@ -382,8 +318,6 @@ namespace ServiceTool.Controls
             tssl.BackColor = Color.Transparent;
             statusStrip1.Invalidate();statusStrip1.Refresh();
         }
-
-        #endregion
 
 
     }
